@@ -18,7 +18,7 @@ namespace obverel.brilator.ProduktManager.DAL
 
         internal static List<DSPM.PMNeuRSRingsatzRow> GetData()
         {
-            using (PMNeuRSRingsatzTableAdapter nuAdap = TableAdapterManager.PMNeuRSRingsatzTableAdapter)
+            using (PMNeuRSRingsatzTableAdapter nuAdap = TableAdapterManager2.PMNeuRSRingsatzTableAdapter)
             {
                 DSPM.PMNeuRSRingsatzDataTable rows = nuAdap.GetData();
                 List<DSPM.PMNeuRSRingsatzRow> newRows = new List<DSPM.PMNeuRSRingsatzRow>();
@@ -36,9 +36,9 @@ namespace obverel.brilator.ProduktManager.DAL
         /// </summary>
         internal static void Create(List<DSPM.PMNeuRSRingsatzRow> rows, OleDbTransaction tran)
         {
-            using (PMNeuRSRingsatzTableAdapter adap = TableAdapterManager.PMNeuRSRingsatzTableAdapter)
+            using (PMNeuRSRingsatzTableAdapter adap = TableAdapterManager2.PMNeuRSRingsatzTableAdapter)
             {
-                TableAdapterHelper.SetTransaction(adap, tran);
+                TableAdapterHelper2.SetTransaction2(adap, tran);
                 foreach (DSPM.PMNeuRSRingsatzRow row in rows)
                 {
                     adap.InsertQuery(row.FK_Ringsatz, row.NeuMarker, row.ModMarker);
@@ -51,9 +51,9 @@ namespace obverel.brilator.ProduktManager.DAL
         /// </summary>
         internal static void Update(List<DSPM.PMNeuRSRingsatzRow> rows, OleDbTransaction tran)
         {
-            using (PMNeuRSRingsatzTableAdapter adap = TableAdapterManager.PMNeuRSRingsatzTableAdapter)
+            using (PMNeuRSRingsatzTableAdapter adap = TableAdapterManager2.PMNeuRSRingsatzTableAdapter)
             {
-                TableAdapterHelper.SetTransaction(adap, tran);
+                TableAdapterHelper2.SetTransaction2(adap, tran);
                 foreach (DSPM.PMNeuRSRingsatzRow row in rows)
                 {
                     adap.UpdateQuery(row.FK_Ringsatz, row.NeuMarker, row.ModMarker, row.PK);
@@ -66,7 +66,7 @@ namespace obverel.brilator.ProduktManager.DAL
         /// </summary>
         internal static void DeleteAll()
         {
-            using (PMNeuRSRingsatzTableAdapter adap = TableAdapterManager.PMNeuRSRingsatzTableAdapter)
+            using (PMNeuRSRingsatzTableAdapter adap = TableAdapterManager2.PMNeuRSRingsatzTableAdapter)
             {
                 adap.DeleteAll();
             }

@@ -4,9 +4,6 @@ using obverel.brilator.ProduktManager.DAL;
 using System.Data.OleDb;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL;
 using obverel.brilator.ProduktManager.DAL.LS;
-using obverel.brilator.ProduktManager.Components.LS.DAL;
-using obverel.brilator.ProduktManager.Components.Hauptlagerschale.DAL;
-using obverel.brilator.ProduktManager.Components.Pleulagerschale.DAL;
 using obverel.brilator.ProduktManager.DAL.DSPMTableAdapters;
 
 namespace obverel.brilator.ProduktManager.DAL

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 
 using obverel.brilator.ProduktManager.DAL.LS.DSLSSTableAdapters;
-using obverel.brilator.ProduktManager.DAL.Utils;
 using obverel.brilator.ProduktManager.DAL;
 
 

@@ -60,9 +60,9 @@ namespace obverel.brilator.ProduktManager.DAL.LS
                         // Children get their foreign key only now, so any FK they carried on entry
                         // is overwritten.
                         lsRows.ForEach(r => r.FK_LagerschalenSatz = lssRow.PK);
-                        NS1.LagerschaleProvider.Create(lsRows, transaction);
+                        LagerschaleProvider.Create(lsRows, transaction);
                         lsslsuRows.ForEach(r => r.FK_LagerschalenSatz = lssRow.PK);
-                        NS1.LSSLSUebermassProvider.Create(lsslsuRows, transaction);
+                        LSSLSUebermassProvider.Create(lsslsuRows, transaction);
                         // Reached only when every insert succeeded. On an exception the
                         // transaction is disposed uncommitted and the whole set is rolled back.
                         transaction.Commit();
@@ -112,15 +112,15 @@ namespace obverel.brilator.ProduktManager.DAL.LS
                         // of them. Children are replaced by delete then insert, not merged.
                         if (lsRows != null)
                         {
-                            NS1.LagerschaleProvider.DeleteByLSSPK(lssRow.PK, transaction);
+                            LagerschaleProvider.DeleteByLSSPK(lssRow.PK, transaction);
                             lsRows.ForEach(r => r.FK_LagerschalenSatz = lssRow.PK);
-                            NS1.LagerschaleProvider.Create(lsRows, transaction);
+                            LagerschaleProvider.Create(lsRows, transaction);
                         }
                         if (lsslsuRows != null)
                         {
-                            NS1.LSSLSUebermassProvider.DeleteByLSSPK(lssRow.PK, transaction);
+                            LSSLSUebermassProvider.DeleteByLSSPK(lssRow.PK, transaction);
                             lsslsuRows.ForEach(r => r.FK_LagerschalenSatz = lssRow.PK);
-                            NS1.LSSLSUebermassProvider.Create(lsslsuRows, transaction);
+                            LSSLSUebermassProvider.Create(lsslsuRows, transaction);
                         }
                         transaction.Commit();
                     }   // using transaction
@@ -153,8 +153,8 @@ namespace obverel.brilator.ProduktManager.DAL.LS
                     NS1.TableAdapterHelper2.SetTransaction2(taLss, transaction);
                     // Children are deleted before the set row so that no child is left pointing at
                     // a missing set.
-                    NS1.LSSLSUebermassProvider.DeleteByLSSPK(pk, transaction);
-                    NS1.LagerschaleProvider.DeleteByLSSPK(pk, transaction);
+                    LSSLSUebermassProvider.DeleteByLSSPK(pk, transaction);
+                    LagerschaleProvider.DeleteByLSSPK(pk, transaction);
                     taLss.DeleteByPK(pk);
                     transaction.Commit();
                 }   // using transaction

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using log4net;
 using System.Reflection;
-using de.EldaZo.Espresso.Application.DAL.Ausfuehrung;
 
 
 namespace obverel.brilator.ProduktManager.GUI.Search

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using obverel.brilator.ProduktManager.Components.LagerschalenSatz.BO;
 
 namespace obverel.brilator.RingManager.BO.Utils
 {

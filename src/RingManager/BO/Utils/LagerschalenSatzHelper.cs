@@ -3,8 +3,6 @@ using System.Reflection;
 using log4net;
 using obverel.brilator.ProduktManager.DAL.LS.DSLSS;
 using obverel.brilator.ProduktManager.DAL;
-using obverel.brilator.ProduktManager.BL.Helper;
-using obverel.brilator.ProduktManager.BL.LS;
 
 namespace obverel.brilator.RingManager.BO.Utils
 {
@@ -169,7 +167,7 @@ namespace obverel.brilator.RingManager.BO.Utils
         {
             // Half sets count the stored AnzahlHaelften. All other types count one pair per number
             // in LSSetNumbers.
-            if (details.OrgData.FKTyp == (int)LSSTyp.Halbsatz)
+            if (details.OrgData.FKTyp == (int)LagerschalenSatzTyp.Half)
             {
                 // Haelftsatz
                 if (details.OrgData.AnzahlHaelften == 1 &&

@@ -9,14 +9,11 @@ using obverel.brilator.ProduktManager.DAL.DSRinge;
 using System.Reflection;
 using obverel.brilator.ProduktManager.DAL;
 using System.Data;
-using obverel.brilator.RingManager.Model;
 using de.EldaZo.Espresso.Shell.Services;
 using obverel.brilator.RingManager.Utils;
 using obverel.brilator.RingManager.GUI.Utils;
-using obverel.brilator.RingManager.Model.DTO;
 using obverel.brilator.ProduktManager.DAL.DSPM;
 using obverel.brilator.ProduktManager.DAL.DSPMTableAdapters;
-using obverel.brilator.RingManager.Utils.ColToCol;
 using obverel.brilator.ProduktManager.GUI.BasisGUI;
 using obverel.brilator.RingManager.DAL.DSUebermassTableAdapters;
 

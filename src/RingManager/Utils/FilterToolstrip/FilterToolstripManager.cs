@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using log4net;
-using obverel.brilator.ProduktManager.BL.Helper;
 using obverel.brilator.ProduktManager.DAL;
 using obverel.brilator.RingManager.GUI.BasisGUI;
 using obverel.brilator.RingManager.GUI.Utils;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using obverel.brilator.ProduktManager;
 using obverel.brilator.ProduktManager.DAL;
-using obverel.brilator.RingManager.Renderer;
 
 namespace obverel.brilator.RingManager.Utils.FilterToolstrip
 {

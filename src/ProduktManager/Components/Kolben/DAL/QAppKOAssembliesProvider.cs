@@ -9,7 +9,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.DAL
         /// </summary>
         internal static List<DSKolben.QAPPKOAssembliesRow> GetAllData()
         {
-            using (DSKolbenTableAdapters.QAPPKOAssembliesTableAdapter adap = obverel.brilator.ProduktManager.DAL.TableAdapterManager.QAPPKOAssembliesTableAdapter)
+            using (DSKolbenTableAdapters.QAPPKOAssembliesTableAdapter adap = obverel.brilator.ProduktManager.DAL.TableAdapterManager2.QAPPKOAssembliesTableAdapter)
             {
                 DSKolben.QAPPKOAssembliesDataTable rows = adap.GetData();
                 List<DSKolben.QAPPKOAssembliesRow> newRows = new List<DSKolben.QAPPKOAssembliesRow>();
@@ -26,7 +26,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.DAL
         /// </summary>
         internal static DSKolben.QAPPKOAssembliesRow GetRowByPK(int pk)
         {
-            using (DSKolbenTableAdapters.QAPPKOAssembliesTableAdapter adap = obverel.brilator.ProduktManager.DAL.TableAdapterManager.QAPPKOAssembliesTableAdapter)
+            using (DSKolbenTableAdapters.QAPPKOAssembliesTableAdapter adap = obverel.brilator.ProduktManager.DAL.TableAdapterManager2.QAPPKOAssembliesTableAdapter)
             {
                 DSKolben.QAPPKOAssembliesDataTable dt = adap.GetDataByPK(pk);
 
@@ -46,7 +46,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.DAL
         /// </summary>
         internal static List<DSKolben.QAPPKOAssembliesRow> GetRowsByFKKolben(List<int> kolbenPKs)
         {
-            using (DSKolbenTableAdapters.QAPPKOAssembliesTableAdapter adap = obverel.brilator.ProduktManager.DAL.TableAdapterManager.QAPPKOAssembliesTableAdapter)
+            using (DSKolbenTableAdapters.QAPPKOAssembliesTableAdapter adap = obverel.brilator.ProduktManager.DAL.TableAdapterManager2.QAPPKOAssembliesTableAdapter)
             {
                 List<DSKolben.QAPPKOAssembliesRow> rows = new List<DSKolben.QAPPKOAssembliesRow>();
                 foreach(int pk in kolbenPKs)

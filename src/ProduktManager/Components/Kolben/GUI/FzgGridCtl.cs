@@ -8,7 +8,6 @@ using System.Diagnostics;
 using obverel.brilator.RingManager.Utils;
 using obverel.brilator.RingManager.GUI.Utils;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL;
-using obverel.brilator.RingManager.GUI.Controls2;
 using FlexCell;
 using de.EldaZo.Espresso.Shell.Services;
 

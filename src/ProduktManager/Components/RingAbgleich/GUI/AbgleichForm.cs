@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using de.EldaZo.Espresso.Database.Forms;
 using log4net;
 using System.Reflection;
 using de.EldaZo.Espresso.Shell.Services;
-using de.EldaZo.Espresso.Shell.Interfaces;
-using de.EldaZo.Espresso.Util.ExtensionMethods;
 
 namespace obverel.brilator.ProduktManager.Components.RingAbgleich.GUI
 {

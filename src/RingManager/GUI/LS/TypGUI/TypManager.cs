@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using log4net;
 using FlexCell;
 using de.EldaZo.Espresso.Shell.Services;
-using de.EldaZo.Espresso.Windows;
 using obverel.brilator.ProduktManager.DAL.LS;
 using LSTypXDataTable = obverel.brilator.ProduktManager.DAL.LS.DSLSS.LSTypXDataTable;
 using LSTypXRow = obverel.brilator.ProduktManager.DAL.LS.DSLSS.LSTypXRow;
