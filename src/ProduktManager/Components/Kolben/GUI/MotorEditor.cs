@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using de.EldaZo.Espresso.Shell.Services;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL;
-using obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolben;
+using static obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolben;
 using obverel.brilator.ProduktManager.Components.Kolben.GUI.Utils;
 using obverel.brilator.ProduktManager.DAL.DSRinge;
 using obverel.brilator.RingManager.DAL;

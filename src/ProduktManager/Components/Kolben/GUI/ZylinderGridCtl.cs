@@ -11,7 +11,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 
     using obverel.brilator.ProduktManager.Components.Kolben.BO;
     using obverel.brilator.ProduktManager.Components.Kolben.DAL;
-    using obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolben;
+    using static obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolben;
     using obverel.brilator.RingManager;
     using obverel.brilator.RingManager.GUI.Utils;
     using obverel.brilator.RingManager.Utils;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using FlexCell;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL;
-using obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolben;
+using static obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolben;
 using System.Windows.Forms;
 using obverel.brilator.RingManager.GUI.Utils;
 using de.EldaZo.Espresso.Shell.Services;
