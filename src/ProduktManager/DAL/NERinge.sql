@@ -12,6 +12,121 @@
 -- DSLSS: bearing shells
 -- ======================================================================
 
+-- Set types; the keys 1-6 are the numbers of enum LagerschalenSatzTyp.
+CREATE TABLE LSTypX (
+  PK                 INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name               VARCHAR(50) NOT NULL,
+  Reihenfolge        INTEGER NOT NULL,
+  KatalogBezeichnung VARCHAR(50) NOT NULL
+);
+
+-- Oversizes of bearing-shell sets.
+CREATE TABLE LSUebermassX (
+  PK          INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name        VARCHAR(50) NOT NULL,
+  GroesseText VARCHAR(50) NOT NULL,
+  GroesseWert DECIMAL(10,4) NOT NULL,
+  Reihenfolge INTEGER NOT NULL
+);
+
+CREATE TABLE LagerschalenSatzX (
+  PK                INTEGER PRIMARY KEY AUTOINCREMENT,
+  FK_Typ            INTEGER NOT NULL REFERENCES LSTypX(PK),
+  NavArtNr          VARCHAR(50),
+  NENr              VARCHAR(50) NOT NULL,
+  VE                VARCHAR(50) NOT NULL,
+  Stueck            INTEGER,
+  Material          VARCHAR(50) NOT NULL,
+  SichtbarBeimKunde BIT NOT NULL DEFAULT 1
+);
+
+-- The shells of a set.
+CREATE TABLE LagerschaleX (
+  PK                  INTEGER PRIMARY KEY AUTOINCREMENT,
+  FK_LagerschalenSatz INTEGER NOT NULL REFERENCES LagerschalenSatzX(PK),
+  Nummer              INTEGER NOT NULL,
+  WellenmassU         DECIMAL(10,4) NOT NULL,
+  WellenmassO         DECIMAL(10,4) NOT NULL,
+  GehaeusemassU       DECIMAL(10,4) NOT NULL,
+  GehaeusemassO       DECIMAL(10,4) NOT NULL,
+  Breite              DECIMAL(10,4),
+  Wandstaerke         DECIMAL(10,4),
+  AnzahlHaelften      INTEGER
+);
+
+-- Set <-> oversize.
+CREATE TABLE LSSLSUebermassX (
+  PK                  INTEGER PRIMARY KEY AUTOINCREMENT,
+  FK_LagerschalenSatz INTEGER NOT NULL REFERENCES LagerschalenSatzX(PK),
+  FK_Uebermass        INTEGER NOT NULL REFERENCES LSUebermassX(PK)
+);
+
+-- Engines of the bearing-shell catalogue.
+CREATE TABLE LSMotorX (
+  PK                 INTEGER PRIMARY KEY AUTOINCREMENT,
+  FK_Hersteller      INTEGER NOT NULL,
+  Zylinder           INTEGER NOT NULL,
+  Bohrung            DECIMAL(10,4) NOT NULL,
+  Hub                DECIMAL(10,4) NOT NULL,
+  CCM                INTEGER NOT NULL,
+  Kennung            VARCHAR(50) NOT NULL,
+  Fahrzeug           VARCHAR(255) NOT NULL,
+  Bemerkung          VARCHAR(255),
+  Diesel             BIT NOT NULL DEFAULT 0,
+  NeuMarker          BIT NOT NULL DEFAULT 0,
+  GeaendertInVersion INTEGER,
+  SichtbarInKundenDB BIT NOT NULL DEFAULT 0,
+  ErstelltInVersion  INTEGER
+);
+
+-- Engine <-> set.
+CREATE TABLE LSLagerschalenSatzMotorX (
+  PK                  INTEGER PRIMARY KEY AUTOINCREMENT,
+  FK_Motor            INTEGER NOT NULL REFERENCES LSMotorX(PK),
+  FK_LagerschalenSatz INTEGER NOT NULL REFERENCES LagerschalenSatzX(PK),
+  NeuMarker           BIT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LSMotorNeu (
+  PK          INTEGER PRIMARY KEY AUTOINCREMENT,
+  FK_Motor    INTEGER NOT NULL,
+  NeuHaupt    BIT NOT NULL DEFAULT 0,
+  NeuZwischen BIT NOT NULL DEFAULT 0
+);
+
+-- One row per shell of each set.
+CREATE VIEW QAppLagerschalensatzX AS
+SELECT S.PK, S.FK_Typ, T.Name, T.KatalogBezeichnung, S.NENr, S.VE, S.Material, S.SichtbarBeimKunde,
+       L.Nummer, L.WellenmassU, L.WellenmassO, L.GehaeusemassU, L.GehaeusemassO,
+       L.Breite, L.Wandstaerke, L.AnzahlHaelften
+FROM (LagerschalenSatzX AS S INNER JOIN LSTypX AS T ON S.FK_Typ = T.PK)
+     INNER JOIN LagerschaleX AS L ON L.FK_LagerschalenSatz = S.PK;
+
+-- The oversizes of each set.
+CREATE VIEW QAppUebermassLSSX AS
+SELECT LU.PK, LU.FK_LagerschalenSatz, LU.FK_Uebermass, U.Name, U.GroesseText, U.GroesseWert, U.Reihenfolge
+FROM LSSLSUebermassX AS LU INNER JOIN LSUebermassX AS U ON LU.FK_Uebermass = U.PK;
+
+-- One row per engine x linked set x shell.
+CREATE VIEW QAppLSSMotorenX AS
+SELECT M.PK AS PKMotor, M.NeuMarker AS MotorNeuMarker, H.PK AS PKHersteller, H.Name AS HerstellerName,
+       H.FK_Region AS PKRegion, M.Bohrung, M.Hub, M.Zylinder, M.CCM, M.Kennung, M.Fahrzeug, M.Diesel,
+       S.PK AS PKLSS, LM.NeuMarker AS LSSNeuMarker, S.FK_Typ, T.Name AS TypName, T.KatalogBezeichnung,
+       S.NENr, S.VE, S.Material, S.SichtbarBeimKunde,
+       L.Nummer, L.WellenmassU, L.WellenmassO, L.GehaeusemassU, L.GehaeusemassO,
+       L.Breite, L.Wandstaerke, L.AnzahlHaelften
+FROM ((((LSMotorX AS M INNER JOIN HerstellerX AS H ON M.FK_Hersteller = H.PK)
+        INNER JOIN LSLagerschalenSatzMotorX AS LM ON LM.FK_Motor = M.PK)
+        INNER JOIN LagerschalenSatzX AS S ON LM.FK_LagerschalenSatz = S.PK)
+        INNER JOIN LSTypX AS T ON S.FK_Typ = T.PK)
+        INNER JOIN LagerschaleX AS L ON L.FK_LagerschalenSatz = S.PK;
+
+INSERT INTO LSTypX (PK, Name, Reihenfolge, KatalogBezeichnung) VALUES (1, 'MB/HL', 1, 'Main Bearing');
+INSERT INTO LSTypX (PK, Name, Reihenfolge, KatalogBezeichnung) VALUES (2, 'CB/PL', 2, 'Conrod Bearing');
+INSERT INTO LSTypX (PK, Name, Reihenfolge, KatalogBezeichnung) VALUES (3, 'TW/AS', 3, 'Thrust Washer');
+INSERT INTO LSTypX (PK, Name, Reihenfolge, KatalogBezeichnung) VALUES (4, 'Bush/PB', 4, 'Bush');
+INSERT INTO LSTypX (PK, Name, Reihenfolge, KatalogBezeichnung) VALUES (5, 'CBush/NWL', 5, 'Conrod Bush');
+INSERT INTO LSTypX (PK, Name, Reihenfolge, KatalogBezeichnung) VALUES (6, 'Half', 6, 'Half');
 
 
 -- ======================================================================
