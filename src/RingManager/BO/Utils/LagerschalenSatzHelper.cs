@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using log4net;
-using obverel.brilator.ProduktManager.DAL.LS.DSLSS;
+using static obverel.brilator.ProduktManager.DAL.LS.DSLSS;
 using obverel.brilator.ProduktManager.DAL;
 
 namespace obverel.brilator.RingManager.BO.Utils

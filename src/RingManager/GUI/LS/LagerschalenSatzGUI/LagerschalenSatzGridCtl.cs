@@ -13,7 +13,7 @@ using obverel.brilator.RingManager.GUI.Utils;
 using obverel.brilator.RingManager.Utils;
 
 using obverel.brilator.ProduktManager.DAL.LS;
-using obverel.brilator.ProduktManager.DAL.LS.DSLSS;
+using static obverel.brilator.ProduktManager.DAL.LS.DSLSS;
 
 namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
 {

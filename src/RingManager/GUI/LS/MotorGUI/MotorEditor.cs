@@ -9,7 +9,7 @@ using log4net;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Linq;
-using obverel.brilator.ProduktManager.DAL.LS.DSLSS;
+using static obverel.brilator.ProduktManager.DAL.LS.DSLSS;
 using obverel.brilator.ProduktManager.DAL.LS;
 
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using FlexCell;
-using obverel.brilator.ProduktManager.DAL.LS.DSLSS;
+using static obverel.brilator.ProduktManager.DAL.LS.DSLSS;
 using obverel.brilator.ProduktManager.GUI.LS.MotorGUI;
 using obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI;
 using obverel.brilator.RingManager.GUI.LS.MotorGUI;
