@@ -56,6 +56,11 @@ namespace obverel.brilator.RingManager.GUI.Utils
         /// </summary>
         internal static void FillCombo(ToolStripComboBox _tscbHersteller, LanguageManager _languageManager, int? fkRegion)
         {
+            FillCombo(_tscbHersteller.ComboBox, _languageManager, fkRegion);
+        }
+
+        internal static void FillCombo(ComboBox _tscbHersteller, LanguageManager _languageManager, int? fkRegion)
+        {
             DSRinge.HerstellerXDataTable hersteller;
             if (fkRegion == -1)
                 hersteller = HerstellerProvider.GetAllData();
@@ -81,9 +86,9 @@ namespace obverel.brilator.RingManager.GUI.Utils
             }
 
             // The "all" entry comes first, followed by the manufacturers sorted by name.
-            _tscbHersteller.ComboBox.DataSource = list;
-            _tscbHersteller.ComboBox.DisplayMember = "Name";
-            _tscbHersteller.ComboBox.ValueMember = "PK";
+            _tscbHersteller.DataSource = list;
+            _tscbHersteller.DisplayMember = "Name";
+            _tscbHersteller.ValueMember = "PK";
         }
 
         internal static int GetSelectedHersteller(ToolStripComboBox tscbHersteller)

@@ -16,15 +16,20 @@ namespace obverel.brilator.RingManager.GUI.Utils
 
         internal static void FillCombo(ToolStripComboBox tscbRegion, LanguageManager languageManager)
         {
+            FillCombo(tscbRegion.ComboBox, languageManager);
+        }
+
+        internal static void FillCombo(ComboBox tscbRegion, LanguageManager languageManager)
+        {
             DSRinge.RegionXDataTable udtRegion = RegionProvider.GetData();
             DSRinge.RegionXRow yrowRegion = udtRegion.NewRegionXRow();
             yrowRegion.Name = "[" + languageManager.GetText(BezeichnerID.txtRegionAll) + "]";
             yrowRegion.PK = PK_ALL;
             udtRegion.AddRegionXRow(yrowRegion);
             udtRegion.DefaultView.Sort = "Name ASC";
-            tscbRegion.ComboBox.DataSource = udtRegion;
-            tscbRegion.ComboBox.DisplayMember = "Name";
-            tscbRegion.ComboBox.ValueMember = "PK";
+            tscbRegion.DataSource = udtRegion;
+            tscbRegion.DisplayMember = "Name";
+            tscbRegion.ValueMember = "PK";
             // Selects the first row of the name-sorted view, not necessarily the "all" row.
             tscbRegion.SelectedIndex = 0;
         }
