@@ -400,29 +400,17 @@ namespace obverel.brilator.ProduktManager.DAL.DSPMTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[4];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Ringsatz, NeuMarker, ModMarker FROM PMNeuRSRingsatz";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "INSERT INTO PMNeuRSRingsatz (FK_Ringsatz, NeuMarker, ModMarker) VALUES (?, ?, ?)";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("ModMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ModMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "UPDATE PMNeuRSRingsatz SET FK_Ringsatz = ?, NeuMarker = ?, ModMarker = ? WHERE PK = ?";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("ModMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ModMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "DELETE FROM PMNeuRSRingsatz";
-            this._commandCollection[3].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Ringsatz, NeuMarker, ModMarker FROM PMNeuRSRingsatz", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("INSERT INTO PMNeuRSRingsatz (FK_Ringsatz, NeuMarker, ModMarker) VALUES (?, ?, ?)", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean));
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("ModMarker", OleDbType.Boolean));
+            this._commandCollection[2] = new OleDbCommand("UPDATE PMNeuRSRingsatz SET FK_Ringsatz = ?, NeuMarker = ?, ModMarker = ? WHERE PK = ?", this.Connection);
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean));
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("ModMarker", OleDbType.Boolean));
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[3] = new OleDbCommand("DELETE FROM PMNeuRSRingsatz", this.Connection);
         }
 
         public virtual DSPM.PMNeuRSRingsatzDataTable GetData() {
@@ -527,19 +515,10 @@ namespace obverel.brilator.ProduktManager.DAL.DSPMTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[3];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Motor FROM PMNeuLSMotor";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "INSERT INTO PMNeuLSMotor (FK_Motor) VALUES (?)";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Motor", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "DELETE FROM PMNeuLSMotor";
-            this._commandCollection[2].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Motor FROM PMNeuLSMotor", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("INSERT INTO PMNeuLSMotor (FK_Motor) VALUES (?)", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("DELETE FROM PMNeuLSMotor", this.Connection);
         }
 
         public virtual DSPM.PMNeuLSMotorDataTable GetData() {
@@ -626,20 +605,11 @@ namespace obverel.brilator.ProduktManager.DAL.DSPMTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[3];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Motor, FK_LagerschalenSatz FROM PMNeuLSLSSMotor";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "INSERT INTO PMNeuLSLSSMotor (FK_Motor, FK_LagerschalenSatz) VALUES (?, ?)";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Motor", DataRowVersion.Current, false, null));
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_LagerschalenSatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_LagerschalenSatz", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "DELETE FROM PMNeuLSLSSMotor";
-            this._commandCollection[2].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Motor, FK_LagerschalenSatz FROM PMNeuLSLSSMotor", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("INSERT INTO PMNeuLSLSSMotor (FK_Motor, FK_LagerschalenSatz) VALUES (?, ?)", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer));
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_LagerschalenSatz", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("DELETE FROM PMNeuLSLSSMotor", this.Connection);
         }
 
         public virtual DSPM.PMNeuLSLSSMotorDataTable GetData() {
@@ -727,19 +697,10 @@ namespace obverel.brilator.ProduktManager.DAL.DSPMTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[3];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Motor FROM PMNeuKOMotor";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "INSERT INTO PMNeuKOMotor (FK_Motor) VALUES (?)";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Motor", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "DELETE FROM PMNeuKOMotor";
-            this._commandCollection[2].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Motor FROM PMNeuKOMotor", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("INSERT INTO PMNeuKOMotor (FK_Motor) VALUES (?)", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("DELETE FROM PMNeuKOMotor", this.Connection);
         }
 
         public virtual DSPM.PMNeuKOMotorDataTable GetData() {

@@ -1766,6 +1766,7 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
             }
             set {
                 this._connection = value;
+                if ((this.Adapter.InsertCommand != null)) { this.Adapter.InsertCommand.Connection = value; }
                 if ((this.Adapter.DeleteCommand != null)) { this.Adapter.DeleteCommand.Connection = value; }
                 if ((this.Adapter.UpdateCommand != null)) { this.Adapter.UpdateCommand.Connection = value; }
                 for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
@@ -1788,39 +1789,30 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitAdapter() {
             this._adapter = new OleDbDataAdapter();
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM BasisX WHERE (PK = ?)";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand = new OleDbCommand("DELETE FROM BasisX WHERE (PK = ?)", this.Connection);
             this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO BasisX (FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Hersteller", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Motor", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Hubraum", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Hubraum", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Zylinder", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Zylinder", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Diesel", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Diesel", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Leistung", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Leistung", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fahrzeug", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Baujahr", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Baujahr", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SichtbarInKundenDB", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SichtbarInKundenDB", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE BasisX SET FK_Hersteller = ?, FK_Ringsatz = ?, Motor = ?, Hubraum = ?, Zylinder = ?, Diesel = ?, Leistung = ?, Fahrzeug = ?, Baujahr = ?, SichtbarInKundenDB = ? WHERE (PK = ?)";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Hersteller", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Motor", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Hubraum", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Hubraum", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Zylinder", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Zylinder", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Diesel", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Diesel", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Leistung", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Leistung", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fahrzeug", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Baujahr", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Baujahr", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SichtbarInKundenDB", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SichtbarInKundenDB", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand = new OleDbCommand("INSERT INTO BasisX (FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", this.Connection);
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, "FK_Hersteller"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, "FK_Ringsatz"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, "Motor"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Hubraum", OleDbType.Integer, 0, "Hubraum"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Zylinder", OleDbType.WChar, 0, "Zylinder"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Diesel", OleDbType.Boolean, 0, "Diesel"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Leistung", OleDbType.WChar, 0, "Leistung"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, "Fahrzeug"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Baujahr", OleDbType.WChar, 0, "Baujahr"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("SichtbarInKundenDB", OleDbType.Boolean, 0, "SichtbarInKundenDB"));
+            this._adapter.UpdateCommand = new OleDbCommand("UPDATE BasisX SET FK_Hersteller = ?, FK_Ringsatz = ?, Motor = ?, Hubraum = ?, Zylinder = ?, Diesel = ?, Leistung = ?, Fahrzeug = ?, Baujahr = ?, SichtbarInKundenDB = ? WHERE (PK = ?)", this.Connection);
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, "FK_Hersteller"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, "FK_Ringsatz"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, "Motor"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Hubraum", OleDbType.Integer, 0, "Hubraum"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Zylinder", OleDbType.WChar, 0, "Zylinder"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Diesel", OleDbType.Boolean, 0, "Diesel"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Leistung", OleDbType.WChar, 0, "Leistung"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, "Fahrzeug"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Baujahr", OleDbType.WChar, 0, "Baujahr"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("SichtbarInKundenDB", OleDbType.Boolean, 0, "SichtbarInKundenDB"));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
         }
 
@@ -1831,44 +1823,20 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[8];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX WHERE FK_Ringsatz = ?";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX WHERE FK_Hersteller = ?";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Hersteller", DataRowVersion.Current, false, null));
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX WHERE PK = ?";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[4] = new OleDbCommand();
-            this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "SELECT BasisX.PK, BasisX.FK_Hersteller, BasisX.FK_Ringsatz, BasisX.Motor, BasisX.Hubraum, BasisX.Zylinder, BasisX.Diesel, BasisX.Leistung, BasisX.Fahrzeug, BasisX.Baujahr, BasisX.SichtbarInKundenDB FROM BasisX INNER JOIN HerstellerX ON BasisX.FK_Hersteller = HerstellerX.PK WHERE HerstellerX.FK_Region = ?";
-            this._commandCollection[4].CommandType = CommandType.Text;
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), null, DataRowVersion.Current, false, null));
-            this._commandCollection[5] = new OleDbCommand();
-            this._commandCollection[5].Connection = this.Connection;
-            this._commandCollection[5].CommandText = "DELETE FROM BasisX WHERE PK = ?";
-            this._commandCollection[5].CommandType = CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[6] = new OleDbCommand();
-            this._commandCollection[6].Connection = this.Connection;
-            this._commandCollection[6].CommandText = "UPDATE BasisX SET SichtbarInKundenDB = ?";
-            this._commandCollection[6].CommandType = CommandType.Text;
-            this._commandCollection[6].Parameters.Add(new OleDbParameter("SichtbarInKundenDB", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "SichtbarInKundenDB", DataRowVersion.Current, false, null));
-            this._commandCollection[7] = new OleDbCommand();
-            this._commandCollection[7].Connection = this.Connection;
-            this._commandCollection[7].CommandText = "DELETE FROM BasisX WHERE SichtbarInKundenDB = 0 OR SichtbarInKundenDB IS NULL";
-            this._commandCollection[7].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX WHERE FK_Ringsatz = ?", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX WHERE FK_Hersteller = ?", this.Connection);
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer));
+            this._commandCollection[3] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM BasisX WHERE PK = ?", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[4] = new OleDbCommand("SELECT BasisX.PK, BasisX.FK_Hersteller, BasisX.FK_Ringsatz, BasisX.Motor, BasisX.Hubraum, BasisX.Zylinder, BasisX.Diesel, BasisX.Leistung, BasisX.Fahrzeug, BasisX.Baujahr, BasisX.SichtbarInKundenDB FROM BasisX INNER JOIN HerstellerX ON BasisX.FK_Hersteller = HerstellerX.PK WHERE HerstellerX.FK_Region = ?", this.Connection);
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer));
+            this._commandCollection[5] = new OleDbCommand("DELETE FROM BasisX WHERE PK = ?", this.Connection);
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[6] = new OleDbCommand("UPDATE BasisX SET SichtbarInKundenDB = ?", this.Connection);
+            this._commandCollection[6].Parameters.Add(new OleDbParameter("SichtbarInKundenDB", OleDbType.Boolean));
+            this._commandCollection[7] = new OleDbCommand("DELETE FROM BasisX WHERE SichtbarInKundenDB = 0 OR SichtbarInKundenDB IS NULL", this.Connection);
         }
 
         public virtual DSRinge.BasisXDataTable GetData() {
@@ -2004,45 +1972,27 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[6];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?)";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[0].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Motor", DataRowVersion.Current, false, null));
-            this._commandCollection[0].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fahrzeug", DataRowVersion.Current, false, null));
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE Bohrung = ?";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), null, DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?) AND Bohrung = ?";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Motor", DataRowVersion.Current, false, null));
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fahrzeug", DataRowVersion.Current, false, null));
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), null, DataRowVersion.Current, false, null));
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?) AND FK_Hersteller = ?";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Motor", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fahrzeug", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Hersteller", DataRowVersion.Current, false, null));
-            this._commandCollection[4] = new OleDbCommand();
-            this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE Bohrung = ? AND FK_Hersteller = ?";
-            this._commandCollection[4].CommandType = CommandType.Text;
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), null, DataRowVersion.Current, false, null));
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Hersteller", DataRowVersion.Current, false, null));
-            this._commandCollection[5] = new OleDbCommand();
-            this._commandCollection[5].Connection = this.Connection;
-            this._commandCollection[5].CommandText = "SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?) AND Bohrung = ? AND FK_Hersteller = ?";
-            this._commandCollection[5].CommandType = CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Motor", DataRowVersion.Current, false, null));
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Fahrzeug", DataRowVersion.Current, false, null));
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), null, DataRowVersion.Current, false, null));
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Hersteller", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?)", this.Connection);
+            this._commandCollection[0].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar));
+            this._commandCollection[0].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar));
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE Bohrung = ?", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal));
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?) AND Bohrung = ?", this.Connection);
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar));
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar));
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal));
+            this._commandCollection[3] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?) AND FK_Hersteller = ?", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer));
+            this._commandCollection[4] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE Bohrung = ? AND FK_Hersteller = ?", this.Connection);
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal));
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer));
+            this._commandCollection[5] = new OleDbCommand("SELECT PK, FK_Hersteller, FK_Ringsatz, Motor, Hubraum, Zylinder, Diesel, Leistung, Fahrzeug, Baujahr, SichtbarInKundenDB FROM QAppBasis WHERE (Motor LIKE ? OR Fahrzeug LIKE ?) AND Bohrung = ? AND FK_Hersteller = ?", this.Connection);
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("Motor", OleDbType.WChar));
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("Fahrzeug", OleDbType.WChar));
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal));
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("FK_Hersteller", OleDbType.Integer));
         }
 
         public virtual DSRinge.QAppBasisDataTable GetDataByText(string Motor, string Fahrzeug) {
@@ -2162,24 +2112,15 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[3];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, VersionNr, ArbeitsName, VersionsName, GeschlossenAm, GeschlossenDurch FROM DBVersionX ORDER BY VersionNr DESC";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "UPDATE DBVersionX SET VersionsName = ?, GeschlossenAm = ?, GeschlossenDurch = ? WHERE PK = ?";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("VersionsName", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "VersionsName", DataRowVersion.Current, false, null));
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("GeschlossenAm", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeschlossenAm", DataRowVersion.Current, false, null));
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("GeschlossenDurch", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeschlossenDurch", DataRowVersion.Current, false, null));
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "INSERT INTO DBVersionX (VersionNr, ArbeitsName) VALUES (?, ?)";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("VersionNr", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "VersionNr", DataRowVersion.Current, false, null));
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("ArbeitsName", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ArbeitsName", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, VersionNr, ArbeitsName, VersionsName, GeschlossenAm, GeschlossenDurch FROM DBVersionX ORDER BY VersionNr DESC", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("UPDATE DBVersionX SET VersionsName = ?, GeschlossenAm = ?, GeschlossenDurch = ? WHERE PK = ?", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("VersionsName", OleDbType.WChar));
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("GeschlossenAm", OleDbType.Date));
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("GeschlossenDurch", OleDbType.WChar));
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("INSERT INTO DBVersionX (VersionNr, ArbeitsName) VALUES (?, ?)", this.Connection);
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("VersionNr", OleDbType.Integer));
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("ArbeitsName", OleDbType.WChar));
         }
 
         public virtual DSRinge.DBVersionXDataTable GetOrderedData() {
@@ -2266,14 +2207,11 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitAdapter() {
             this._adapter = new OleDbDataAdapter();
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO KundenVersionX (VersionNr, VersionsName, ErzeugtAm, ErzeugtDurch) VALUES (?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("VersionNr", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "VersionNr", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("VersionsName", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "VersionsName", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ErzeugtAm", OleDbType.Date, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ErzeugtAm", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ErzeugtDurch", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ErzeugtDurch", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand = new OleDbCommand("INSERT INTO KundenVersionX (VersionNr, VersionsName, ErzeugtAm, ErzeugtDurch) VALUES (?, ?, ?, ?)", this.Connection);
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("VersionNr", OleDbType.Integer, 0, "VersionNr"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("VersionsName", OleDbType.WChar, 0, "VersionsName"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ErzeugtAm", OleDbType.Date, 0, "ErzeugtAm"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ErzeugtDurch", OleDbType.WChar, 0, "ErzeugtDurch"));
         }
 
         private void InitConnection() {
@@ -2283,14 +2221,8 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[2];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, VersionNr, VersionsName, ErzeugtAm, ErzeugtDurch FROM KundenVersionX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT COUNT(*) FROM KundenVersionX";
-            this._commandCollection[1].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, VersionNr, VersionsName, ErzeugtAm, ErzeugtDurch FROM KundenVersionX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT COUNT(*) FROM KundenVersionX", this.Connection);
         }
 
         public virtual DSRinge.KundenVersionXDataTable GetData() {
@@ -2376,27 +2308,18 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitAdapter() {
             this._adapter = new OleDbDataAdapter();
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM HerstellerX WHERE (PK = ?)";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand = new OleDbCommand("DELETE FROM HerstellerX WHERE (PK = ?)", this.Connection);
             this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO HerstellerX (Name, Verweis, Bemerkung, FK_Region) VALUES (?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Verweis", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Verweis", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bemerkung", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bemerkung", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Region", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE HerstellerX SET Name = ?, Verweis = ?, Bemerkung = ?, FK_Region = ? WHERE (PK = ?)";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Verweis", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Verweis", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bemerkung", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bemerkung", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Region", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand = new OleDbCommand("INSERT INTO HerstellerX (Name, Verweis, Bemerkung, FK_Region) VALUES (?, ?, ?, ?)", this.Connection);
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.WChar, 0, "Name"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Verweis", OleDbType.WChar, 0, "Verweis"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bemerkung", OleDbType.WChar, 0, "Bemerkung"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer, 0, "FK_Region"));
+            this._adapter.UpdateCommand = new OleDbCommand("UPDATE HerstellerX SET Name = ?, Verweis = ?, Bemerkung = ?, FK_Region = ? WHERE (PK = ?)", this.Connection);
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Name", OleDbType.WChar, 0, "Name"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Verweis", OleDbType.WChar, 0, "Verweis"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bemerkung", OleDbType.WChar, 0, "Bemerkung"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer, 0, "FK_Region"));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
         }
 
@@ -2407,29 +2330,14 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[5];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, Name, Verweis, Bemerkung, FK_Region FROM HerstellerX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, Name, Verweis, Bemerkung, FK_Region FROM HerstellerX WHERE FK_Region = ? ORDER BY Name";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Region", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT PK, Name, Verweis, Bemerkung, FK_Region FROM HerstellerX WHERE PK = ?";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT @@IDENTITY";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[4] = new OleDbCommand();
-            this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "DELETE FROM HerstellerX WHERE PK = ?";
-            this._commandCollection[4].CommandType = CommandType.Text;
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, Name, Verweis, Bemerkung, FK_Region FROM HerstellerX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, Name, Verweis, Bemerkung, FK_Region FROM HerstellerX WHERE FK_Region = ? ORDER BY Name", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Region", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, Name, Verweis, Bemerkung, FK_Region FROM HerstellerX WHERE PK = ?", this.Connection);
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[3] = new OleDbCommand("SELECT @@IDENTITY", this.Connection);
+            this._commandCollection[4] = new OleDbCommand("DELETE FROM HerstellerX WHERE PK = ?", this.Connection);
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
         }
 
         public virtual DSRinge.HerstellerXDataTable GetData() {
@@ -2555,10 +2463,7 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[1];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, Name FROM RegionX ORDER BY Name";
-            this._commandCollection[0].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, Name FROM RegionX ORDER BY Name", this.Connection);
         }
 
         public virtual DSRinge.RegionXDataTable GetOrderedData() {
@@ -2593,6 +2498,7 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
             }
             set {
                 this._connection = value;
+                if ((this.Adapter.InsertCommand != null)) { this.Adapter.InsertCommand.Connection = value; }
                 if ((this.Adapter.DeleteCommand != null)) { this.Adapter.DeleteCommand.Connection = value; }
                 if ((this.Adapter.UpdateCommand != null)) { this.Adapter.UpdateCommand.Connection = value; }
                 for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
@@ -2615,25 +2521,16 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitAdapter() {
             this._adapter = new OleDbDataAdapter();
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM RingX WHERE (PK = ?)";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand = new OleDbCommand("DELETE FROM RingX WHERE (PK = ?)", this.Connection);
             this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO RingX (Spezifikation, Bild1, Bild2) VALUES (?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Spezifikation", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Spezifikation", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bild1", OleDbType.LongVarBinary, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bild1", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bild2", OleDbType.LongVarBinary, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bild2", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE RingX SET Spezifikation = ?, Bild1 = ?, Bild2 = ? WHERE (PK = ?)";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Spezifikation", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Spezifikation", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bild1", OleDbType.LongVarBinary, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bild1", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bild2", OleDbType.LongVarBinary, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bild2", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand = new OleDbCommand("INSERT INTO RingX (Spezifikation, Bild1, Bild2) VALUES (?, ?, ?)", this.Connection);
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Spezifikation", OleDbType.WChar, 0, "Spezifikation"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bild1", OleDbType.LongVarBinary, 0, "Bild1"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bild2", OleDbType.LongVarBinary, 0, "Bild2"));
+            this._adapter.UpdateCommand = new OleDbCommand("UPDATE RingX SET Spezifikation = ?, Bild1 = ?, Bild2 = ? WHERE (PK = ?)", this.Connection);
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Spezifikation", OleDbType.WChar, 0, "Spezifikation"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bild1", OleDbType.LongVarBinary, 0, "Bild1"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bild2", OleDbType.LongVarBinary, 0, "Bild2"));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
         }
 
@@ -2644,23 +2541,11 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[4];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, Spezifikation, Bild1, Bild2 FROM RingX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, Spezifikation, NULL AS Bild1, NULL AS Bild2 FROM RingX";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT PK, Spezifikation, NULL AS Bild1, NULL AS Bild2 FROM RingX";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT PK, Spezifikation, Bild1, Bild2 FROM RingX WHERE PK = ?";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, Spezifikation, Bild1, Bild2 FROM RingX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, Spezifikation, NULL AS Bild1, NULL AS Bild2 FROM RingX", this.Connection);
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, Spezifikation, NULL AS Bild1, NULL AS Bild2 FROM RingX", this.Connection);
+            this._commandCollection[3] = new OleDbCommand("SELECT PK, Spezifikation, Bild1, Bild2 FROM RingX WHERE PK = ?", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
         }
 
         public virtual DSRinge.RingXDataTable GetData() {
@@ -2719,6 +2604,7 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
             }
             set {
                 this._connection = value;
+                if ((this.Adapter.InsertCommand != null)) { this.Adapter.InsertCommand.Connection = value; }
                 if ((this.Adapter.DeleteCommand != null)) { this.Adapter.DeleteCommand.Connection = value; }
                 if ((this.Adapter.UpdateCommand != null)) { this.Adapter.UpdateCommand.Connection = value; }
                 for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
@@ -2741,33 +2627,24 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitAdapter() {
             this._adapter = new OleDbDataAdapter();
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM RingsatzX WHERE (PK = ?)";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand = new OleDbCommand("DELETE FROM RingsatzX WHERE (PK = ?)", this.Connection);
             this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO RingsatzX (NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit) VALUES (?, ?, ?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NENr", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bohrung", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertMarker", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ErstelltInVersion", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ErstelltInVersion", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GeaendertInVersion", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertInVersion", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Verkaufseinheit", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE RingsatzX SET NENr = ?, Bohrung = ?, NeuMarker = ?, GeaendertMarker = ?, ErstelltInVersion = ?, GeaendertInVersion = ?, Verkaufseinheit = ? WHERE (PK = ?)";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NENr", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bohrung", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertMarker", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ErstelltInVersion", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ErstelltInVersion", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GeaendertInVersion", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertInVersion", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Verkaufseinheit", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand = new OleDbCommand("INSERT INTO RingsatzX (NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit) VALUES (?, ?, ?, ?, ?, ?, ?)", this.Connection);
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar, 0, "NENr"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, "Bohrung"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, "NeuMarker"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean, 0, "GeaendertMarker"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("ErstelltInVersion", OleDbType.Integer, 0, "ErstelltInVersion"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GeaendertInVersion", OleDbType.Integer, 0, "GeaendertInVersion"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer, 0, "Verkaufseinheit"));
+            this._adapter.UpdateCommand = new OleDbCommand("UPDATE RingsatzX SET NENr = ?, Bohrung = ?, NeuMarker = ?, GeaendertMarker = ?, ErstelltInVersion = ?, GeaendertInVersion = ?, Verkaufseinheit = ? WHERE (PK = ?)", this.Connection);
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar, 0, "NENr"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, "Bohrung"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, "NeuMarker"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean, 0, "GeaendertMarker"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("ErstelltInVersion", OleDbType.Integer, 0, "ErstelltInVersion"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GeaendertInVersion", OleDbType.Integer, 0, "GeaendertInVersion"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer, 0, "Verkaufseinheit"));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
         }
 
@@ -2778,65 +2655,35 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[10];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX WHERE NeuMarker <> 0 OR GeaendertMarker <> 0";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX WHERE NeuMarker <> 0 OR GeaendertMarker <> 0";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX WHERE PK = ?";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[4] = new OleDbCommand();
-            this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "UPDATE RingsatzX SET NENr = ?, Bohrung = ?, NeuMarker = ?, GeaendertInVersion = ?, GeaendertMarker = ?, Verkaufseinheit = ? WHERE PK = ?";
-            this._commandCollection[4].CommandType = CommandType.Text;
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NENr", DataRowVersion.Current, false, null));
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bohrung", DataRowVersion.Current, false, null));
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("GeaendertInVersion", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertInVersion", DataRowVersion.Current, false, null));
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Verkaufseinheit", DataRowVersion.Current, false, null));
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[5] = new OleDbCommand();
-            this._commandCollection[5].Connection = this.Connection;
-            this._commandCollection[5].CommandText = "INSERT INTO RingsatzX (NENr, Bohrung, NeuMarker, ErstelltInVersion, Verkaufseinheit) VALUES (?, ?, ?, ?, ?)";
-            this._commandCollection[5].CommandType = CommandType.Text;
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NENr", DataRowVersion.Current, false, null));
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Bohrung", DataRowVersion.Current, false, null));
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("ErstelltInVersion", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ErstelltInVersion", DataRowVersion.Current, false, null));
-            this._commandCollection[5].Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Verkaufseinheit", DataRowVersion.Current, false, null));
-            this._commandCollection[6] = new OleDbCommand();
-            this._commandCollection[6].Connection = this.Connection;
-            this._commandCollection[6].CommandText = "SELECT @@IDENTITY";
-            this._commandCollection[6].CommandType = CommandType.Text;
-            this._commandCollection[7] = new OleDbCommand();
-            this._commandCollection[7].Connection = this.Connection;
-            this._commandCollection[7].CommandText = "DELETE FROM RingsatzX WHERE PK = ?";
-            this._commandCollection[7].CommandType = CommandType.Text;
-            this._commandCollection[7].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[8] = new OleDbCommand();
-            this._commandCollection[8].Connection = this.Connection;
-            this._commandCollection[8].CommandText = "UPDATE RingsatzX SET NeuMarker = ?, GeaendertMarker = ?";
-            this._commandCollection[8].CommandType = CommandType.Text;
-            this._commandCollection[8].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[8].Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[9] = new OleDbCommand();
-            this._commandCollection[9].Connection = this.Connection;
-            this._commandCollection[9].CommandText = "UPDATE RingsatzX SET NeuMarker = ?, GeaendertMarker = ? WHERE PK = ?";
-            this._commandCollection[9].CommandType = CommandType.Text;
-            this._commandCollection[9].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NeuMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[9].Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GeaendertMarker", DataRowVersion.Current, false, null));
-            this._commandCollection[9].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX WHERE NeuMarker <> 0 OR GeaendertMarker <> 0", this.Connection);
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX WHERE NeuMarker <> 0 OR GeaendertMarker <> 0", this.Connection);
+            this._commandCollection[3] = new OleDbCommand("SELECT PK, NENr, Bohrung, NeuMarker, GeaendertMarker, ErstelltInVersion, GeaendertInVersion, Verkaufseinheit FROM RingsatzX WHERE PK = ?", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[4] = new OleDbCommand("UPDATE RingsatzX SET NENr = ?, Bohrung = ?, NeuMarker = ?, GeaendertInVersion = ?, GeaendertMarker = ?, Verkaufseinheit = ? WHERE PK = ?", this.Connection);
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar));
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal));
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean));
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("GeaendertInVersion", OleDbType.Integer));
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean));
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer));
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[5] = new OleDbCommand("INSERT INTO RingsatzX (NENr, Bohrung, NeuMarker, ErstelltInVersion, Verkaufseinheit) VALUES (?, ?, ?, ?, ?)", this.Connection);
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("NENr", OleDbType.WChar));
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("Bohrung", OleDbType.Decimal));
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean));
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("ErstelltInVersion", OleDbType.Integer));
+            this._commandCollection[5].Parameters.Add(new OleDbParameter("Verkaufseinheit", OleDbType.Integer));
+            this._commandCollection[6] = new OleDbCommand("SELECT @@IDENTITY", this.Connection);
+            this._commandCollection[7] = new OleDbCommand("DELETE FROM RingsatzX WHERE PK = ?", this.Connection);
+            this._commandCollection[7].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[8] = new OleDbCommand("UPDATE RingsatzX SET NeuMarker = ?, GeaendertMarker = ?", this.Connection);
+            this._commandCollection[8].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean));
+            this._commandCollection[8].Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean));
+            this._commandCollection[9] = new OleDbCommand("UPDATE RingsatzX SET NeuMarker = ?, GeaendertMarker = ? WHERE PK = ?", this.Connection);
+            this._commandCollection[9].Parameters.Add(new OleDbParameter("NeuMarker", OleDbType.Boolean));
+            this._commandCollection[9].Parameters.Add(new OleDbParameter("GeaendertMarker", OleDbType.Boolean));
+            this._commandCollection[9].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
         }
 
         public virtual DSRinge.RingsatzXDataTable GetData() {
@@ -3018,35 +2865,20 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[5];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position FROM RingsatzRingX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position FROM RingsatzRingX WHERE FK_Ring = ?";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Ring", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ring", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT PK, FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position FROM RingsatzRingX WHERE FK_Ringsatz = ?";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "INSERT INTO RingsatzRingX (FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position) VALUES (?, ?, ?, ?, ?, ?)";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Ring", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ring", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("Hoehe", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Hoehe", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("HoeheText", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "HoeheText", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("Sondermaterial", OleDbType.Boolean, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Sondermaterial", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("Position", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Position", DataRowVersion.Current, false, null));
-            this._commandCollection[4] = new OleDbCommand();
-            this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "DELETE FROM RingsatzRingX WHERE FK_Ringsatz = ?";
-            this._commandCollection[4].CommandType = CommandType.Text;
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position FROM RingsatzRingX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position FROM RingsatzRingX WHERE FK_Ring = ?", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Ring", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position FROM RingsatzRingX WHERE FK_Ringsatz = ?", this.Connection);
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
+            this._commandCollection[3] = new OleDbCommand("INSERT INTO RingsatzRingX (FK_Ringsatz, FK_Ring, Hoehe, HoeheText, Sondermaterial, Position) VALUES (?, ?, ?, ?, ?, ?)", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Ring", OleDbType.Integer));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("Hoehe", OleDbType.Decimal));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("HoeheText", OleDbType.WChar));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("Sondermaterial", OleDbType.Boolean));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("Position", OleDbType.Integer));
+            this._commandCollection[4] = new OleDbCommand("DELETE FROM RingsatzRingX WHERE FK_Ringsatz = ?", this.Connection);
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
         }
 
         public virtual DSRinge.RingsatzRingXDataTable GetData() {
@@ -3152,27 +2984,18 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitAdapter() {
             this._adapter = new OleDbDataAdapter();
-            this._adapter.DeleteCommand = new OleDbCommand();
-            this._adapter.DeleteCommand.Connection = this.Connection;
-            this._adapter.DeleteCommand.CommandText = "DELETE FROM UebermassX WHERE (PK = ?)";
-            this._adapter.DeleteCommand.CommandType = CommandType.Text;
+            this._adapter.DeleteCommand = new OleDbCommand("DELETE FROM UebermassX WHERE (PK = ?)", this.Connection);
             this._adapter.DeleteCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
-            this._adapter.InsertCommand = new OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO UebermassX (NENr_Suffix, GroesseText, GroesseNumerisch, Reihenfolge) VALUES (?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = CommandType.Text;
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NENr_Suffix", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NENr_Suffix", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GroesseText", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GroesseText", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GroesseNumerisch", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GroesseNumerisch", DataRowVersion.Current, false, null));
-            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Reihenfolge", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Reihenfolge", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE UebermassX SET NENr_Suffix = ?, GroesseText = ?, GroesseNumerisch = ?, Reihenfolge = ? WHERE (PK = ?)";
-            this._adapter.UpdateCommand.CommandType = CommandType.Text;
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NENr_Suffix", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "NENr_Suffix", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GroesseText", OleDbType.WChar, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GroesseText", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GroesseNumerisch", OleDbType.Decimal, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "GroesseNumerisch", DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Reihenfolge", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Reihenfolge", DataRowVersion.Current, false, null));
+            this._adapter.InsertCommand = new OleDbCommand("INSERT INTO UebermassX (NENr_Suffix, GroesseText, GroesseNumerisch, Reihenfolge) VALUES (?, ?, ?, ?)", this.Connection);
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("NENr_Suffix", OleDbType.WChar, 0, "NENr_Suffix"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GroesseText", OleDbType.WChar, 0, "GroesseText"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("GroesseNumerisch", OleDbType.Decimal, 0, "GroesseNumerisch"));
+            this._adapter.InsertCommand.Parameters.Add(new OleDbParameter("Reihenfolge", OleDbType.Integer, 0, "Reihenfolge"));
+            this._adapter.UpdateCommand = new OleDbCommand("UPDATE UebermassX SET NENr_Suffix = ?, GroesseText = ?, GroesseNumerisch = ?, Reihenfolge = ? WHERE (PK = ?)", this.Connection);
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("NENr_Suffix", OleDbType.WChar, 0, "NENr_Suffix"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GroesseText", OleDbType.WChar, 0, "GroesseText"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("GroesseNumerisch", OleDbType.Decimal, 0, "GroesseNumerisch"));
+            this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Reihenfolge", OleDbType.Integer, 0, "Reihenfolge"));
             this._adapter.UpdateCommand.Parameters.Add(new OleDbParameter("Original_PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Original, false, null));
         }
 
@@ -3183,24 +3006,12 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[4];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, NENr_Suffix, GroesseText, GroesseNumerisch, Reihenfolge FROM UebermassX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, NENr_Suffix, GroesseText, GroesseNumerisch, Reihenfolge FROM UebermassX WHERE PK = ?";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT @@IDENTITY";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "DELETE FROM UebermassX WHERE PK = ?";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "PK", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, NENr_Suffix, GroesseText, GroesseNumerisch, Reihenfolge FROM UebermassX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, NENr_Suffix, GroesseText, GroesseNumerisch, Reihenfolge FROM UebermassX WHERE PK = ?", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("SELECT @@IDENTITY", this.Connection);
+            this._commandCollection[3] = new OleDbCommand("DELETE FROM UebermassX WHERE PK = ?", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
         }
 
         public virtual DSRinge.UebermassXDataTable GetData() {
@@ -3317,31 +3128,16 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[5];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, FK_Ringsatz, FK_Uebermass FROM RingsatzUebermassX";
-            this._commandCollection[0].CommandType = CommandType.Text;
-            this._commandCollection[1] = new OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT PK, FK_Ringsatz, FK_Uebermass FROM RingsatzUebermassX WHERE FK_Uebermass = ?";
-            this._commandCollection[1].CommandType = CommandType.Text;
-            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Uebermass", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Uebermass", DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT PK, FK_Ringsatz, FK_Uebermass FROM RingsatzUebermassX WHERE FK_Ringsatz = ?";
-            this._commandCollection[2].CommandType = CommandType.Text;
-            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._commandCollection[3] = new OleDbCommand();
-            this._commandCollection[3].Connection = this.Connection;
-            this._commandCollection[3].CommandText = "INSERT INTO RingsatzUebermassX (FK_Ringsatz, FK_Uebermass) VALUES (?, ?)";
-            this._commandCollection[3].CommandType = CommandType.Text;
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
-            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Uebermass", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Uebermass", DataRowVersion.Current, false, null));
-            this._commandCollection[4] = new OleDbCommand();
-            this._commandCollection[4].Connection = this.Connection;
-            this._commandCollection[4].CommandText = "DELETE FROM RingsatzUebermassX WHERE FK_Ringsatz = ?";
-            this._commandCollection[4].CommandType = CommandType.Text;
-            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer, 0, ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "FK_Ringsatz", DataRowVersion.Current, false, null));
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, FK_Ringsatz, FK_Uebermass FROM RingsatzUebermassX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, FK_Ringsatz, FK_Uebermass FROM RingsatzUebermassX WHERE FK_Uebermass = ?", this.Connection);
+            this._commandCollection[1].Parameters.Add(new OleDbParameter("FK_Uebermass", OleDbType.Integer));
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, FK_Ringsatz, FK_Uebermass FROM RingsatzUebermassX WHERE FK_Ringsatz = ?", this.Connection);
+            this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
+            this._commandCollection[3] = new OleDbCommand("INSERT INTO RingsatzUebermassX (FK_Ringsatz, FK_Uebermass) VALUES (?, ?)", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Uebermass", OleDbType.Integer));
+            this._commandCollection[4] = new OleDbCommand("DELETE FROM RingsatzUebermassX WHERE FK_Ringsatz = ?", this.Connection);
+            this._commandCollection[4].Parameters.Add(new OleDbParameter("FK_Ringsatz", OleDbType.Integer));
         }
 
         public virtual DSRinge.RingsatzUebermassXDataTable GetData() {
@@ -3446,10 +3242,7 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
 
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[1];
-            this._commandCollection[0] = new OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT PK, NENr, Bohrung, H1, H2 FROM RingsatzReihenfolgeX";
-            this._commandCollection[0].CommandType = CommandType.Text;
+            this._commandCollection[0] = new OleDbCommand("SELECT PK, NENr, Bohrung, H1, H2 FROM RingsatzReihenfolgeX", this.Connection);
         }
 
         public virtual DSRinge.RingsatzReihenfolgeXDataTable GetData() {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Data.OleDb;
-using obverel.brilator.ProduktManager.DAL.DSPM;
+using static obverel.brilator.ProduktManager.DAL.DSPM;
 using obverel.brilator.ProduktManager.DAL.DSPMTableAdapters;
 
 namespace obverel.brilator.ProduktManager.DAL

@@ -4,6 +4,7 @@ using obverel.brilator.ProduktManager.DAL;
 using System.Data.OleDb;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL;
 using obverel.brilator.ProduktManager.DAL.LS;
+using DSLSSTableAdapters = obverel.brilator.ProduktManager.DAL.LS.DSLSSTableAdapters;
 using obverel.brilator.ProduktManager.DAL.DSPMTableAdapters;
 
 namespace obverel.brilator.ProduktManager.DAL

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using obverel.brilator.ProduktManager.DAL;
+using DSRingeTableAdapters = obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters;
 
 namespace obverel.brilator.RingManager.DAL
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 using obverel.brilator.ProduktManager.DAL;
+using DSRingeTableAdapters = obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters;
 
 namespace obverel.brilator.RingManager.DAL
 {

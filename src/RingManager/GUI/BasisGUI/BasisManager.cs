@@ -5,7 +5,7 @@ using System.Media;
 using System.Windows.Forms;
 using FlexCell;
 
-using obverel.brilator.ProduktManager.DAL.DSRinge;
+using static obverel.brilator.ProduktManager.DAL.DSRinge;
 using obverel.brilator.ProduktManager.GUI.BasisGUI;
 using obverel.brilator.RingManager.DAL;
 using System.Reflection;

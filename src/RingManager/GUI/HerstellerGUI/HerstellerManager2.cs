@@ -5,17 +5,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using obverel.brilator.RingManager.DAL;
 using log4net;
-using obverel.brilator.ProduktManager.DAL.DSRinge;
+using static obverel.brilator.ProduktManager.DAL.DSRinge;
 using System.Reflection;
 using obverel.brilator.ProduktManager.DAL;
 using System.Data;
 using de.EldaZo.Espresso.Shell.Services;
 using obverel.brilator.RingManager.Utils;
 using obverel.brilator.RingManager.GUI.Utils;
-using obverel.brilator.ProduktManager.DAL.DSPM;
 using obverel.brilator.ProduktManager.DAL.DSPMTableAdapters;
 using obverel.brilator.ProduktManager.GUI.BasisGUI;
-using obverel.brilator.RingManager.DAL.DSUebermassTableAdapters;
 
 
 namespace obverel.brilator.RingManager.GUI.HerstellerGUI

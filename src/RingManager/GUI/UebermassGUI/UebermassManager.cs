@@ -5,7 +5,7 @@ using obverel.brilator.RingManager.DAL;
 using log4net;
 using System.Reflection;
 using System.Data;
-using obverel.brilator.ProduktManager.DAL.DSRinge;
+using static obverel.brilator.ProduktManager.DAL.DSRinge;
 using obverel.brilator.RingManager.GUI.Utils;
 using de.EldaZo.Espresso.Shell.Services;
 

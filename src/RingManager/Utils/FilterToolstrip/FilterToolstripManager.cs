@@ -7,7 +7,7 @@ using obverel.brilator.RingManager.GUI.BasisGUI;
 using obverel.brilator.RingManager.GUI.Utils;
 using obverel.brilator.RingManager.GUI.LS.MotorGUI;
 using obverel.brilator.RingManager.DAL;
-using obverel.brilator.ProduktManager.DAL.DSRinge;
+using static obverel.brilator.ProduktManager.DAL.DSRinge;
 using obverel.brilator.ProduktManager.Components.Kolben.GUI;
 
 namespace obverel.brilator.RingManager.Utils.FilterToolstrip

@@ -9,7 +9,7 @@ using de.EldaZo.Espresso.Shell.Services;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolben;
 using obverel.brilator.ProduktManager.Components.Kolben.GUI.Utils;
-using obverel.brilator.ProduktManager.DAL.DSRinge;
+using static obverel.brilator.ProduktManager.DAL.DSRinge;
 using obverel.brilator.RingManager.DAL;
 using obverel.brilator.RingManager.Utils;
 

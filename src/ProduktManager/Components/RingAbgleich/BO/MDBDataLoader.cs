@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using obverel.brilator.RingManager.DAL;
 using System.ComponentModel;
-using obverel.brilator.ProduktManager.DAL.DSRinge;
+using static obverel.brilator.ProduktManager.DAL.DSRinge;
 using System.Threading;
 
 namespace obverel.brilator.ProduktManager.Components.RingAbgleich.BO

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using de.EldaZo.Espresso.Shell.Services;
-using obverel.brilator.ProduktManager.DAL.DSRinge;
+using static obverel.brilator.ProduktManager.DAL.DSRinge;
 using obverel.brilator.RingManager.DAL;
 using obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI;
 using obverel.brilator.RingManager.Utils;
