@@ -56,7 +56,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
             this.tsslblStatus});
             this.statusStrip.Location = new System.Drawing.Point(0, 431);
             this.statusStrip.Name = "statusStrip";
-            this.statusStrip.Size = new System.Drawing.Size(784, 22);
+            this.statusStrip.Size = new System.Drawing.Size(904, 22);
             this.statusStrip.TabIndex = 20;
             // 
             // tsslblStatus
@@ -72,7 +72,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
             this.tsbtnSave});
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
             this.toolStrip.Name = "toolStrip";
-            this.toolStrip.Size = new System.Drawing.Size(784, 25);
+            this.toolStrip.Size = new System.Drawing.Size(904, 25);
             this.toolStrip.TabIndex = 21;
             // 
             // tsbtnClose
@@ -217,7 +217,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
             this.flexGrid.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.flexGrid.Location = new System.Drawing.Point(338, 55);
             this.flexGrid.Name = "flexGrid";
-            this.flexGrid.Size = new System.Drawing.Size(434, 332);
+            this.flexGrid.Size = new System.Drawing.Size(554, 332);
             this.flexGrid.TabIndex = 8;
             this.flexGrid.CellChange += this.flexGrid_CellChange;
             // 
@@ -247,7 +247,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(784, 453);
+            this.ClientSize = new System.Drawing.Size(904, 453);
             this.Controls.Add(this.btnRemoveLS);
             this.Controls.Add(this.btnAddLS);
             this.Controls.Add(this.flexGrid);

@@ -35,6 +35,11 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
         private bool _lssEdited;
 
         /// <summary>
+        /// Sizes in mm are shown with at least two decimals, e.g. "54.00" and "53.985".
+        /// </summary>
+        private const string SizeFormat = "0.00##";
+
+        /// <summary>
         /// Columns of the shell grid; column 0 is the grid's selector column.
         /// </summary>
         private static class ColIndex
@@ -162,7 +167,14 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
                 flexGrid.Column(col).CellType = CellTypeEnum.TextBox;
                 flexGrid.Column(col).Alignment = AlignmentEnum.RightCenter;
             }
-            _settingsService.RestoreColumnInfo(flexGrid);
+            // Saved column widths win; otherwise the columns fit their headings.
+            if (!_settingsService.RestoreColumnInfo(flexGrid))
+            {
+                for (int col = 1; col < ColIndex.ColCount; col++)
+                {
+                    flexGrid.Column(col).AutoFit();
+                }
+            }
             flexGrid.AutoRedraw = true;
             flexGrid.Refresh();
         }
@@ -200,12 +212,12 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
             foreach (DSLSS.LagerschaleXRow ls in shells)
             {
                 flexGrid.Cell(rowIX, ColIndex.Nummer).Text = ls.Nummer.ToString();
-                flexGrid.Cell(rowIX, ColIndex.WellenmassU).Text = ls.WellenmassU.ToString();
-                flexGrid.Cell(rowIX, ColIndex.WellenmassO).Text = ls.WellenmassO.ToString();
-                flexGrid.Cell(rowIX, ColIndex.GehaeusemassU).Text = ls.GehaeusemassU.ToString();
-                flexGrid.Cell(rowIX, ColIndex.GehaeusemassO).Text = ls.GehaeusemassO.ToString();
-                flexGrid.Cell(rowIX, ColIndex.Breite).Text = ls.IsBreiteNull() ? "" : ls.Breite.ToString();
-                flexGrid.Cell(rowIX, ColIndex.Wandstaerke).Text = ls.IsWandstaerkeNull() ? "" : ls.Wandstaerke.ToString();
+                flexGrid.Cell(rowIX, ColIndex.WellenmassU).Text = ls.WellenmassU.ToString(SizeFormat);
+                flexGrid.Cell(rowIX, ColIndex.WellenmassO).Text = ls.WellenmassO.ToString(SizeFormat);
+                flexGrid.Cell(rowIX, ColIndex.GehaeusemassU).Text = ls.GehaeusemassU.ToString(SizeFormat);
+                flexGrid.Cell(rowIX, ColIndex.GehaeusemassO).Text = ls.GehaeusemassO.ToString(SizeFormat);
+                flexGrid.Cell(rowIX, ColIndex.Breite).Text = ls.IsBreiteNull() ? "" : ls.Breite.ToString(SizeFormat);
+                flexGrid.Cell(rowIX, ColIndex.Wandstaerke).Text = ls.IsWandstaerkeNull() ? "" : ls.Wandstaerke.ToString(SizeFormat);
                 flexGrid.Cell(rowIX, ColIndex.AnzahlHaelften).Text = ls.IsAnzahlHaelftenNull() ? "" : ls.AnzahlHaelften.ToString();
                 rowIX++;
             }
