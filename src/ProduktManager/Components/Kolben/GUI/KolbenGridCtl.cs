@@ -358,7 +358,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 			this.flexGrid.Cell(row, ColIndex.PK).Text = baseObject.PK.ToString();
 			this.flexGrid.Cell(row, ColIndex.KolbenNr).Text = baseObject.NENr;
 			this.flexGrid.Cell(row, ColIndex.Durchmesser).Text = ToDecimalText(baseObject.Row.Durchmesser);
-			this.flexGrid.Cell(row, ColIndex.Gesamtlaenge).Text = ToDecimalText(baseObject.Row.Durchmesser);
+			this.flexGrid.Cell(row, ColIndex.Gesamtlaenge).Text = ToDecimalText(baseObject.Row.Gesamtlaenge);
 			this.flexGrid.Cell(row, ColIndex.Kompressionshoehe).Text = ToDecimalText(baseObject.Row.Kompressionshoehe);
 			this.flexGrid.Cell(row, ColIndex.Muldentiefe).Text = ToDecimalText(baseObject.Row.Muldentiefe);
 			this.flexGrid.Cell(row, ColIndex.Bodenueberhoehung).Text = ToDecimalText(baseObject.Row.Bodenueberhoehung);
