@@ -43,30 +43,30 @@ namespace FlexCell
             {
                 w.WriteStartDocument();
                 w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                w.WriteStartElement("Workbook", SpreadsheetNs);
+                w.WriteStartElement("", "Workbook", SpreadsheetNs);
                 w.WriteAttributeString("xmlns", "ss", null, SpreadsheetNs);
-                w.WriteStartElement("Styles", SpreadsheetNs);
+                w.WriteStartElement("", "Styles", SpreadsheetNs);
                 foreach (KeyValuePair<string, string> s in styles)
                 {
-                    w.WriteStartElement("Style", SpreadsheetNs);
+                    w.WriteStartElement("", "Style", SpreadsheetNs);
                     w.WriteAttributeString("ss", "ID", SpreadsheetNs, s.Value);
                     w.WriteRaw(s.Key);
                     w.WriteEndElement();
                 }
                 w.WriteEndElement();
 
-                w.WriteStartElement("Worksheet", SpreadsheetNs);
+                w.WriteStartElement("", "Worksheet", SpreadsheetNs);
                 w.WriteAttributeString("ss", "Name", SpreadsheetNs, "Tabelle1");
-                w.WriteStartElement("Table", SpreadsheetNs);
+                w.WriteStartElement("", "Table", SpreadsheetNs);
                 foreach (int c in cols)
                 {
-                    w.WriteStartElement("Column", SpreadsheetNs);
+                    w.WriteStartElement("", "Column", SpreadsheetNs);
                     w.WriteAttributeString("ss", "Width", SpreadsheetNs, (_cols[c].Width * 0.75).ToString(System.Globalization.CultureInfo.InvariantCulture));
                     w.WriteEndElement();
                 }
                 foreach (int r in rows)
                 {
-                    w.WriteStartElement("Row", SpreadsheetNs);
+                    w.WriteStartElement("", "Row", SpreadsheetNs);
                     int lastWritten = 0;
                     for (int i = 0; i < cols.Count; i++)
                     {
@@ -80,7 +80,7 @@ namespace FlexCell
                             across = cols.Count(x => x > c && x <= m.Col2);
                             down = rows.Count(x => x > r && x <= m.Row2);
                         }
-                        w.WriteStartElement("Cell", SpreadsheetNs);
+                        w.WriteStartElement("", "Cell", SpreadsheetNs);
                         if (lastWritten != i) w.WriteAttributeString("ss", "Index", SpreadsheetNs, (i + 1).ToString());
                         w.WriteAttributeString("ss", "StyleID", SpreadsheetNs, cellStyle[(long)r * Cols + c]);
                         if (across > 0) w.WriteAttributeString("ss", "MergeAcross", SpreadsheetNs, across.ToString());
@@ -88,7 +88,7 @@ namespace FlexCell
                         string text = GetText(r, c).Replace("\r\n", "\n");
                         if (text.Length > 0)
                         {
-                            w.WriteStartElement("Data", SpreadsheetNs);
+                            w.WriteStartElement("", "Data", SpreadsheetNs);
                             w.WriteAttributeString("ss", "Type", SpreadsheetNs, "String");
                             w.WriteString(text);
                             w.WriteEndElement();
