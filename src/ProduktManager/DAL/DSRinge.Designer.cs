@@ -2542,8 +2542,8 @@ namespace obverel.brilator.ProduktManager.DAL.DSRingeTableAdapters {
         private void InitCommandCollection() {
             this._commandCollection = new OleDbCommand[4];
             this._commandCollection[0] = new OleDbCommand("SELECT PK, Spezifikation, Bild1, Bild2 FROM RingX", this.Connection);
-            this._commandCollection[1] = new OleDbCommand("SELECT PK, Spezifikation, NULL AS Bild1, NULL AS Bild2 FROM RingX", this.Connection);
-            this._commandCollection[2] = new OleDbCommand("SELECT PK, Spezifikation, NULL AS Bild1, NULL AS Bild2 FROM RingX", this.Connection);
+            this._commandCollection[1] = new OleDbCommand("SELECT PK, Spezifikation FROM RingX", this.Connection);
+            this._commandCollection[2] = new OleDbCommand("SELECT PK, Spezifikation FROM RingX", this.Connection);
             this._commandCollection[3] = new OleDbCommand("SELECT PK, Spezifikation, Bild1, Bild2 FROM RingX WHERE PK = ?", this.Connection);
             this._commandCollection[3].Parameters.Add(new OleDbParameter("PK", OleDbType.Integer));
         }
