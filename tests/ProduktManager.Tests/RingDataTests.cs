@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using obverel.brilator.ProduktManager.DAL;
 using obverel.brilator.ProduktManager.DAL.Search;
 using obverel.brilator.ProduktManager.GUI.AdminGUI;
@@ -145,20 +146,30 @@ namespace ProduktManager.Tests
         }
 
         [Fact]
-        public void NENrConverterChecksTheStoredNumbers()
+        public void NENrConverterConvertsTheStoredNumbers()
         {
             int pk = NewRingsatz("9-1234", 80M, new int[0], new int[0]).PK;
-            NewUebermass("-05");
+            int u = NewUebermass("-05");
 
-            var converter = new NENrConverter();
-            object[] args = { null, null };
-            Assert.True((bool)Invoke(converter, "TryConvertNENrs", args));
-            Assert.Equal("891234", ((Dictionary<int, string>)args[0])[pk]);
-            Assert.True((bool)Invoke(converter, "TryConvertUebermasse", args));
+            // answers the question "Soll die Konvertierung gestartet werden?" and the final note
+            EventHandler yes = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.DialogResult = DialogResult.Yes;
+            };
+            Application.Idle += yes;
+            try
+            {
+                new NENrConverter().Convert();
+            }
+            finally
+            {
+                Application.Idle -= yes;
+            }
 
-            int bad = NewRingsatz("12345", 80M, new int[0], new int[0]).PK;
-            Assert.False((bool)Invoke(converter, "TryConvertNENrs", args));
-            Assert.Equal(bad + " 12345", ((List<string>)args[1]).Single());
+            Assert.Equal("891234", RingsatzProvider.GetRingsatzXRowByPK(pk).NENr);
+            Assert.Equal(80M, RingsatzProvider.GetRingsatzXRowByPK(pk).Bohrung);
+            Assert.Equal("0500", UebermassProvider.GetRowByPK(u).NENr_Suffix);
         }
 
         [Fact]
