@@ -130,9 +130,11 @@ CREATE TABLE PMNeuKOMotor (
   FK_Motor  INTEGER NOT NULL
 );
 
--- start needs a region (RegionProvider.GetStartRegionPK) and the working version
+-- start needs a region (RegionProvider.GetStartRegionPK), a maker in it (the managers'
+-- InitFilterInfo take the first one of the start region) and the working version
 -- (DBVersionProvider.GetCurrentVersion: the row with the highest VersionNr)
 INSERT INTO RegionX (Name) VALUES ('Europa');
+INSERT INTO HerstellerX (Name, Verweis, Bemerkung, FK_Region) VALUES ('Neuer Hersteller', '', '', 1);
 INSERT INTO DBVersionX (VersionNr, ArbeitsName) VALUES (1, 'Arbeitsversion 1');
 
 
