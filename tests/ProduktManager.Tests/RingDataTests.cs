@@ -38,6 +38,7 @@ namespace ProduktManager.Tests
             Assert.True(first > 0 && second > first);
             Assert.Equal("Passat", BasisProvider.GetDataByPK(second).Fahrzeug);
             Assert.True(BasisProvider.GetDataByPK(first).IsHubraumNull());
+            Assert.Equal(2, BasisProvider.GetDataByRegion(RegionProvider.GetStartRegionPK()).Count);
             Assert.False(RingsatzProvider.CanDelete(rs));
         }
 
