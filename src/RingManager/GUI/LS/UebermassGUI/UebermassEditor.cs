@@ -92,7 +92,7 @@ namespace obverel.brilator.RingManager.GUI.LS.UebermassGUI
             DSLSS.LSUebermassXRow row = LSUebermassProvider.GetRowByPK(pk);
             txtName.Text = row.Name;
             txtGroesseText.Text = row.GroesseText;
-            txtGroesseWert.Text = row.GroesseWert.ToString("0.00");
+            txtGroesseWert.Text = row.GroesseWert.ToString("0.00##");
             txtReihenfolge.Text = row.Reihenfolge.ToString();
         }
 
