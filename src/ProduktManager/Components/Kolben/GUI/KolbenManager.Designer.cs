@@ -62,6 +62,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 			this.tsbtnCancel.Size = new System.Drawing.Size(85, 22);
 			this.tsbtnCancel.Text = "Abbrechen";
 			this.tsbtnCancel.ToolTipText = "Änderungen verwerfen und Dialog schliessen";
+			this.tsbtnCancel.Click += new System.EventHandler(this.tsbtnCancel_Click);
 			// 
 			// toolStripLabel2
 			// 
@@ -163,6 +164,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 			this.tsbtnOK.Size = new System.Drawing.Size(43, 22);
 			this.tsbtnOK.Text = "OK";
 			this.tsbtnOK.ToolTipText = "Auswahl übernehmen";
+			this.tsbtnOK.Click += new System.EventHandler(this.tsbtnOK_Click);
 			// 
 			// tsslblInfo
 			// 

@@ -22,6 +22,8 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 			Select = 1		// Mit diesem Modus kann man aus einer Liste von Kolben einen auswählen
 		}
 		private Mode _mode;
+		private bool _canceled = true;
+		private int _selectedKolbenPK;
 
 
 		public KolbenManager(LanguageManager lm)
@@ -61,12 +63,30 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 				tsbtnDelete.Enabled = false;
 				tsbtnCopy.Enabled = false;
 				tsbtnClose.Visible = false;
+
+				kolbenGridCtrl.Init(KolbenGridCtl.Mode.Select, _lm, false, false, AppMode.Manager);
+				kolbenGridCtrl.ShowAllKolben();
 			}
 
 			// This replaces the designer text. The empty value returns early in the TextChanged
 			// handler, so no search or beep happens.
 			tstxtGoto.Text = "";
 			ShowStatusInfo();
+		}
+
+
+		/// <summary>
+		/// Select mode: true unless OK was pressed on a piston.
+		/// </summary>
+		public bool Canceled
+		{
+			get { return _canceled; }
+		}
+
+
+		public int SelectedKolbenPK
+		{
+			get { return _selectedKolbenPK; }
 		}
 
 
@@ -216,6 +236,25 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 
 
 		private void tsbtnClose_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+
+		private void tsbtnOK_Click(object sender, EventArgs e)
+		{
+			if (kolbenGridCtrl.SelectedRow <= 0)
+			{
+				MessageBox.Show(this, "Wählen sie erst einen Kolben aus.", "Kolben auswählen", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			_selectedKolbenPK = kolbenGridCtrl.GetKolbenPKByRow(kolbenGridCtrl.SelectedRow);
+			_canceled = false;
+			Close();
+		}
+
+
+		private void tsbtnCancel_Click(object sender, EventArgs e)
 		{
 			Close();
 		}

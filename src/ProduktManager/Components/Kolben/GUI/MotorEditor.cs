@@ -624,7 +624,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 
         private void tsbtnKolbenSelect_Click(object sender, EventArgs e)
         {
-            var selector = new KolbenSelector();
+            var selector = new KolbenManager(KolbenManager.Mode.Select, _lm);
             selector.ShowDialog(this);
             if (!selector.Canceled)
             {
