@@ -232,7 +232,7 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static int NewRing(string spezifikation)
+        internal static int NewRing(string spezifikation)
         {
             DSRinge.RingXDataTable table = RingProvider.GetDataWithoutImages();
             DSRinge.RingXRow row = table.NewRingXRow();
@@ -242,7 +242,7 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static int NewUebermass(string suffix)
+        internal static int NewUebermass(string suffix)
         {
             DSRinge.UebermassXRow row = UebermassProvider.GetNewUebermassXRow();
             row.NENr_Suffix = suffix;
@@ -253,7 +253,7 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static DSRinge.RingsatzRingXRow[] Rings(params int[] ringPKs)
+        internal static DSRinge.RingsatzRingXRow[] Rings(params int[] ringPKs)
         {
             return ringPKs.Select((pk, i) =>
             {
@@ -272,7 +272,7 @@ namespace ProduktManager.Tests
             return NewRingsatz(nenr, bohrung, Rings(ringPKs), uebermassPKs);
         }
 
-        private static DSRinge.RingsatzXRow NewRingsatz(string nenr, decimal bohrung, DSRinge.RingsatzRingXRow[] rings, int[] uebermassPKs)
+        internal static DSRinge.RingsatzXRow NewRingsatz(string nenr, decimal bohrung, DSRinge.RingsatzRingXRow[] rings, int[] uebermassPKs)
         {
             DSRinge.RingsatzXRow row = RingsatzProvider.GetNewRingsatzXRow();
             row.NENr = nenr;
