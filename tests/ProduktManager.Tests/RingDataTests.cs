@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using obverel.brilator.ProduktManager.DAL;
 using obverel.brilator.ProduktManager.DAL.Search;
 using obverel.brilator.ProduktManager.GUI.AdminGUI;
@@ -37,6 +38,7 @@ namespace ProduktManager.Tests
             Assert.True(first > 0 && second > first);
             Assert.Equal("Passat", BasisProvider.GetDataByPK(second).Fahrzeug);
             Assert.True(BasisProvider.GetDataByPK(first).IsHubraumNull());
+            Assert.Equal(2, BasisProvider.GetDataByRegion(RegionProvider.GetStartRegionPK()).Count);
             Assert.False(RingsatzProvider.CanDelete(rs));
         }
 
@@ -145,20 +147,30 @@ namespace ProduktManager.Tests
         }
 
         [Fact]
-        public void NENrConverterChecksTheStoredNumbers()
+        public void NENrConverterConvertsTheStoredNumbers()
         {
             int pk = NewRingsatz("9-1234", 80M, new int[0], new int[0]).PK;
-            NewUebermass("-05");
+            int u = NewUebermass("-05");
 
-            var converter = new NENrConverter();
-            object[] args = { null, null };
-            Assert.True((bool)Invoke(converter, "TryConvertNENrs", args));
-            Assert.Equal("891234", ((Dictionary<int, string>)args[0])[pk]);
-            Assert.True((bool)Invoke(converter, "TryConvertUebermasse", args));
+            // answers the question "Soll die Konvertierung gestartet werden?" and the final note
+            EventHandler yes = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.DialogResult = DialogResult.Yes;
+            };
+            Application.Idle += yes;
+            try
+            {
+                new NENrConverter().Convert();
+            }
+            finally
+            {
+                Application.Idle -= yes;
+            }
 
-            int bad = NewRingsatz("12345", 80M, new int[0], new int[0]).PK;
-            Assert.False((bool)Invoke(converter, "TryConvertNENrs", args));
-            Assert.Equal(bad + " 12345", ((List<string>)args[1]).Single());
+            Assert.Equal("891234", RingsatzProvider.GetRingsatzXRowByPK(pk).NENr);
+            Assert.Equal(80M, RingsatzProvider.GetRingsatzXRowByPK(pk).Bohrung);
+            Assert.Equal("0500", UebermassProvider.GetRowByPK(u).NENr_Suffix);
         }
 
         [Fact]
@@ -220,7 +232,7 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static int NewRing(string spezifikation)
+        internal static int NewRing(string spezifikation)
         {
             DSRinge.RingXDataTable table = RingProvider.GetDataWithoutImages();
             DSRinge.RingXRow row = table.NewRingXRow();
@@ -230,7 +242,7 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static int NewUebermass(string suffix)
+        internal static int NewUebermass(string suffix)
         {
             DSRinge.UebermassXRow row = UebermassProvider.GetNewUebermassXRow();
             row.NENr_Suffix = suffix;
@@ -241,7 +253,7 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static DSRinge.RingsatzRingXRow[] Rings(params int[] ringPKs)
+        internal static DSRinge.RingsatzRingXRow[] Rings(params int[] ringPKs)
         {
             return ringPKs.Select((pk, i) =>
             {
@@ -260,7 +272,7 @@ namespace ProduktManager.Tests
             return NewRingsatz(nenr, bohrung, Rings(ringPKs), uebermassPKs);
         }
 
-        private static DSRinge.RingsatzXRow NewRingsatz(string nenr, decimal bohrung, DSRinge.RingsatzRingXRow[] rings, int[] uebermassPKs)
+        internal static DSRinge.RingsatzXRow NewRingsatz(string nenr, decimal bohrung, DSRinge.RingsatzRingXRow[] rings, int[] uebermassPKs)
         {
             DSRinge.RingsatzXRow row = RingsatzProvider.GetNewRingsatzXRow();
             row.NENr = nenr;
