@@ -47,6 +47,9 @@ fi
 
 [ -f "$exe" ] || { echo "ProduktManager.exe is not built yet (Program.cs is still left out of the build, see README)" >&2; exit 1; }
 export MONO_IOMAP=all
+# The program reads and shows numbers the German way ("80,25"), as on the German Windows it was made for;
+# Mono takes the culture from LANG, and C/POSIX would give the invariant culture.
+case "${LANG:-C}" in C|C.*|POSIX) export LANG=de_DE.UTF-8 ;; esac
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a mono ProduktManager.exe
 fi
