@@ -3,7 +3,8 @@
 # Builds if a source is newer than the exe, then in the output folder: creates NERinge.mdb from
 # NERinge.sql if missing, writes ProduktManager.info naming the user's Unix group as admin or
 # manager group (neither for Customer), for Customer makes NE.nedb (from CUSTOMERDB.mdb, else, if
-# missing, from a copy of NERinge.mdb stamped as customer database), and runs the program.
+# missing, from a copy of NERinge.mdb stamped as customer database), an empty Navision stand-in
+# navision.db if missing, and runs the program.
 # PM_ADMIN_PWD: the admin password (default "admin"); PM_DB_PWD: the database password (default empty).
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
@@ -23,6 +24,9 @@ if [ ! -f NERinge.mdb ]; then
   sqlite3 -bail NERinge.mdb.tmp < "$root/src/ProduktManager/DAL/NERinge.sql"
   mv NERinge.mdb.tmp NERinge.mdb
 fi
+
+# The Navision stand-in that App.config's ODBC connection names (empty: every ring set "fehlt" there).
+[ -f navision.db ] || "$root/stubs/navision/make-navision-db.sh" navision.db
 
 user=${USER:-$(id -un)}
 group=$(id -gn "$user")
@@ -47,9 +51,14 @@ fi
 
 [ -f "$exe" ] || { echo "ProduktManager.exe is not built yet (Program.cs is still left out of the build, see README)" >&2; exit 1; }
 export MONO_IOMAP=all
-# The program reads and shows numbers the German way ("80,25"), as on the German Windows it was made for;
-# Mono takes the culture from LANG, and C/POSIX would give the invariant culture.
-case "${LANG:-C}" in C|C.*|POSIX) export LANG=de_DE.UTF-8 ;; esac
+# The program reads and shows numbers the German way ("80,25"), as on the German Windows it was made for.
+# Mono takes the culture from LANG (C/POSIX give the invariant culture); the locale must exist, else
+# the C library stays ASCII and the SQLite ODBC driver (Navision stand-in) mangles umlauts.
+case "${LANG:-C}" in C|C.*|POSIX)
+  if locale -a 2>/dev/null | grep -qix 'de_DE\.utf-\?8'; then export LANG=de_DE.UTF-8
+  else echo "note: no de_DE.UTF-8 locale (Debian: enable it in /etc/locale.gen, run locale-gen); numbers must then be typed as 80.25, not 80,25" >&2
+  fi ;;
+esac
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a mono ProduktManager.exe
 fi
