@@ -60,6 +60,7 @@ case "${LANG:-C}" in C|C.*|POSIX)
   fi ;;
 esac
 if [ -z "${DISPLAY:-}" ]; then
-  exec xvfb-run -a mono ProduktManager.exe
+  # Mono does not keep a form larger than the screen on it, and the main window is about 1480x1070.
+  exec xvfb-run -a -s "-screen 0 1920x1200x24" mono ProduktManager.exe
 fi
 exec mono ProduktManager.exe
