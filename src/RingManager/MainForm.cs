@@ -312,6 +312,7 @@ namespace obverel.brilator.RingManager
         }
         private void ShowSearchTabToolbars()
         {
+            toolStripModKolben.Visible = false;
             switch (_mode)
             {
                 case AppMode.Customer:
