@@ -303,22 +303,8 @@ namespace ProduktManager.Tests
         /// </summary>
         private static string Press(Form form, string handler)
         {
-            string shown = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                    if (box != null)
-                    {
-                        shown = box.Text;
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            return shown;
+            return MessageBoxes.CloseWhile(() =>
+                form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
         }
     }
 }

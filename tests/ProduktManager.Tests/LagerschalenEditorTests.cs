@@ -164,22 +164,7 @@ namespace ProduktManager.Tests
         /// </summary>
         private static string Save(Form form)
         {
-            string caption = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                    if (box != null)
-                    {
-                        caption = box.Text;
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                Click(form, "tsbtnSave_Click");
-            }
-            return caption;
+            return MessageBoxes.CloseWhile(() => Click(form, "tsbtnSave_Click"));
         }
     }
 }

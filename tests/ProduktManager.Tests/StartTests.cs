@@ -52,7 +52,7 @@ namespace ProduktManager.Tests
             // Without the file: the program's message, and no start.
             File.Delete(Path.Combine(_folder, "ProduktManager.info"));
             object[] args = new object[3];
-            string shown = CloseMessages(() => GetMode(args));
+            string shown = MessageBoxes.CloseWhile(() => GetMode(args));
             Assert.Equal("Fehler beim Start", shown);
             Assert.False((bool)args[0]);
         }
@@ -70,7 +70,7 @@ namespace ProduktManager.Tests
             {
                 using (var form = new MainForm(AppMode.Manager, "", new LanguageManager()))
                 {
-                    Assert.Null(CloseMessages(() => Connect(form)));
+                    Assert.Null(MessageBoxes.CloseWhile(() => Connect(form)));
                     Assert.Equal("NE ProduktManager - Arbeitsdatenbank Arbeitsversion 1", form.Text);
                     Assert.False(KundenVersionProvider.IsKundenVersion);
                 }
@@ -90,7 +90,7 @@ namespace ProduktManager.Tests
 
             using (var form = new MainForm(AppMode.Customer, "", new LanguageManager()))
             {
-                Assert.Null(CloseMessages(() => Connect(form)));
+                Assert.Null(MessageBoxes.CloseWhile(() => Connect(form)));
                 Assert.EndsWith(" - Version 1", form.Text);
                 Assert.True(KundenVersionProvider.IsKundenVersion);
                 Assert.Equal(Settings.Default.TmpFile, ((System.Data.Common.DbConnection)(object)TableAdapterManager2.Connection).DataSource);
@@ -104,7 +104,7 @@ namespace ProduktManager.Tests
                 " \"" + Path.Combine(_folder, "ProduktManager.info") + "\"");
             object[] args = new object[3];
             object mode = null;
-            Assert.Null(CloseMessages(() => mode = GetMode(args)));
+            Assert.Null(MessageBoxes.CloseWhile(() => mode = GetMode(args)));
             Assert.True((bool)args[0]);
             Assert.Equal(adminPwd, args[1]);
             Assert.Equal(dbPwd, args[2]);
@@ -130,27 +130,6 @@ namespace ProduktManager.Tests
         private static void Connect(MainForm form)
         {
             typeof(MainForm).GetMethod("ConnectToDB", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-        }
-
-        /// <summary>Runs action; returns the caption of a message box it showed (closed at once), or null.</summary>
-        private static string CloseMessages(Action action)
-        {
-            string shown = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (box != null)
-                    {
-                        shown = box.Text;
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
         }
 
         private static string Run(string file, string arguments)
