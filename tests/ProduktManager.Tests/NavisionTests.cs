@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using obverel.brilator.ProduktManager.Components.RingAbgleich.BO;
@@ -51,7 +50,7 @@ namespace ProduktManager.Tests
                 "INSERT INTO [Item] ([No_],[DIN],[Height 1],[Special Material],[Gen_ Prod_ Posting Group]) VALUES ('R1','KR 80x1,5',1.5,0,'X-9 RINGE');\n" +
                 "INSERT INTO [Production BOM Line] VALUES ('A1',10000,'R1'),('A2',10000,'R1');\n");
             string navDb = Path.Combine(_folder, "navision.db");
-            Run("bash", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "make-navision-db.sh") + "\" \"" + navDb + "\" \"" + rows + "\"");
+            StartTests.Run("bash", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "make-navision-db.sh") + "\" \"" + navDb + "\" \"" + rows + "\"");
 
             BackgroundWorker bw = new BackgroundWorker { WorkerReportsProgress = true };
             List<NavisionRingsatz> navision = new NavisionDataLoader(Settings(navDb)).LoadData(bw, s => { });
@@ -75,16 +74,6 @@ namespace ProduktManager.Tests
                 "<TableProdBOMLine Name=\"Production BOM Line\" /></" + NavisionSettings.SettingsName + "></configuration>");
             Configuration c = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = config }, ConfigurationUserLevel.None);
             return (NavisionSettings)c.GetSection(NavisionSettings.SettingsName);
-        }
-
-        private static void Run(string file, string args)
-        {
-            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardError = true }))
-            {
-                string error = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, error);
-            }
         }
     }
 }

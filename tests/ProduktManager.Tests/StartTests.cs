@@ -132,7 +132,7 @@ namespace ProduktManager.Tests
             typeof(MainForm).GetMethod("ConnectToDB", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         }
 
-        private static string Run(string file, string arguments)
+        internal static string Run(string file, string arguments)
         {
             var start = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (Process process = Process.Start(start))
