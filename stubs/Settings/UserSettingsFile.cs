@@ -3,9 +3,17 @@
 // Mono's Save writes every user setting, one that was never read as an empty value, and reads
 // that back as "": after any first start CustomerDB2 is "" instead of its default "NE.nedb", so a
 // customer's NE.nedb is never opened. Here a string setting that comes back blank takes its
-// default again (and is stored with it on the next Save). Compiled into ProduktManager.exe only
-// when the build does not run on Windows; it hooks in when the assembly is loaded.
+// default again (and is stored with it on the next Save).
+// .NET loads only a setting that has no value yet; Mono loads them all again and sets every value
+// that was read or set before back to the stored one, and it also holds the stored values of
+// settings that are not declared yet, untyped, so that a setting added at run time (the window
+// layouts and column widths of ShellAppSettingsService) reads null instead of its stored value.
+// Here a value that was read or set keeps it, and a stored setting is loaded once it is declared.
+// Compiled into ProduktManager.exe only when the build does not run on Windows; it hooks in when
+// the assembly is loaded.
+using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 using obverel.brilator.ProduktManager.Properties;
 
 namespace System.Runtime.CompilerServices
@@ -20,18 +28,41 @@ namespace obverel.brilator.ProduktManager.Stubs
 {
     internal static class UserSettingsFile
     {
+        private static readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Hook()
         {
+            Settings.Default.PropertyChanged += (sender, e) =>
+            {
+                lock (Settings.Default)
+                {
+                    _values[e.PropertyName] = Settings.Default.PropertyValues[e.PropertyName].PropertyValue;
+                }
+            };
             Settings.Default.SettingsLoaded += (sender, e) =>
             {
-                foreach (SettingsPropertyValue value in Settings.Default.PropertyValues)
+                lock (Settings.Default)
                 {
-                    string defaultText = value.Property.DefaultValue as string;
-                    if (value.Property.PropertyType == typeof(string) && !string.IsNullOrWhiteSpace(defaultText)
-                        && string.IsNullOrWhiteSpace(value.PropertyValue as string))
+                    foreach (SettingsPropertyValue value in Settings.Default.PropertyValues.Cast<SettingsPropertyValue>().ToList())
                     {
-                        value.PropertyValue = defaultText;
+                        object known;
+                        string defaultText = value.Property.DefaultValue as string;
+                        if (Settings.Default.Properties[value.Name] == null)
+                        {
+                            Settings.Default.PropertyValues.Remove(value.Name);
+                            continue;
+                        }
+                        if (_values.TryGetValue(value.Name, out known))
+                        {
+                            value.PropertyValue = known;
+                        }
+                        else if (value.Property.PropertyType == typeof(string) && !string.IsNullOrWhiteSpace(defaultText)
+                            && string.IsNullOrWhiteSpace(value.PropertyValue as string))
+                        {
+                            value.PropertyValue = defaultText;
+                        }
+                        _values[value.Name] = value.PropertyValue;
                     }
                 }
             };
