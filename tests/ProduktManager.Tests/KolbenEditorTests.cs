@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using obverel.brilator.ProduktManager.Components.Kolben.DAL;
 using obverel.brilator.ProduktManager.Components.Kolben.GUI;
 using obverel.brilator.ProduktManager.DAL;
+using obverel.brilator.RingManager;
 using obverel.brilator.RingManager.DAL;
 using obverel.brilator.RingManager.Utils;
 using Xunit;
@@ -211,6 +212,19 @@ namespace ProduktManager.Tests
             }
         }
 
+        [Fact]
+        public void KolbenViewerShowsThePistonsRingSetWhenARingHasNoPicture()
+        {
+            int ringsatz = RingDataTests.NewRingsatz("9-1000", 81M, RingDataTests.Rings(RingDataTests.NewRing("R1")), new int[0]).PK;
+            int motor = NewMotor(NewHersteller("VW", RegionProvider.GetStartRegionPK()), NewFzg("Golf"), ringsatz);
+            using (var viewer = new KolbenViewer(new LanguageManager(), AppMode.Manager))
+            {
+                viewer.ShowDetails(motor);
+                FlexCell.Grid grid = Control<FlexCell.Grid>(Control<KolbenReportCtl>(viewer, "kolbenReportCtl"), "flexGrid");
+                Assert.StartsWith(1.5M + "  R", grid.Cell(1, 9).Text);   // RingeInfo: height and ring
+            }
+        }
+
         private static int NewUebermass(string suffix)
         {
             DSKolben.KOUebermassRow row = KOUebermassProvider.GetNewUebermassRow();
@@ -221,12 +235,13 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static int NewKolben(string kolbenNr)
+        private static int NewKolben(string kolbenNr, int pkRingsatz = -1)
         {
             using (var editor = new KolbenEditor())
             {
                 Text(editor, "txtKolbenNr", kolbenNr);
                 Text(editor, "txtVE", "1");
+                editor.GetType().GetMethod("SelectRingsatz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { pkRingsatz });
                 Assert.Null(Save(editor));
                 return editor.NewKolbenPK;
             }
@@ -262,7 +277,7 @@ namespace ProduktManager.Tests
             return row.PK;
         }
 
-        private static void NewMotor(int pkHersteller, int pkFzg)
+        private static int NewMotor(int pkHersteller, int pkFzg, int pkRingsatz = -1)
         {
             DSKolben.KOMotorRow row = KOMotorProvider.NewMotorRow();
             row.FK_Hersteller = pkHersteller;
@@ -276,10 +291,11 @@ namespace ProduktManager.Tests
             DSKolben.KOMotorFahrzeugRow fzgRow = KOFzgMotorProvider.GetNewKOMotorFahrzeugRow();
             fzgRow.FK_Fahrzeug = pkFzg;
             DSKolben.KOKolbenMotorRow kolbenRow = KOKolbenMotorProvider.NewRow();
-            kolbenRow.FK_Kolben = NewKolben("K" + pkFzg);
+            kolbenRow.FK_Kolben = NewKolben("K" + pkFzg, pkRingsatz);
             kolbenRow.Bemerkung = "";
             kolbenRow.Reihenfolge = 1;
             KOMotorProvider.Create(row, new[] { fzgRow }.ToList(), new[] { kolbenRow }.ToList());
+            return row.PK;
         }
 
         private static T Control<T>(Control parent, string name)

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using obverel.brilator.ProduktManager.DAL;
 using obverel.brilator.ProduktManager.DAL.Search;
 using obverel.brilator.ProduktManager.GUI.AdminGUI;
-using obverel.brilator.ProduktManager.Utils;
 using obverel.brilator.RingManager.DAL;
 using Xunit;
 
@@ -144,33 +142,6 @@ namespace ProduktManager.Tests
             Assert.Equal("A4", Search("TDI", 81M, audi).Single().Fahrzeug);
             Assert.Empty(Search("TDI", 76.5M, null));
             Assert.Empty(Search("", 81M, vw));
-        }
-
-        [Fact]
-        public void NENrConverterConvertsTheStoredNumbers()
-        {
-            int pk = NewRingsatz("9-1234", 80M, new int[0], new int[0]).PK;
-            int u = NewUebermass("-05");
-
-            // answers the question "Soll die Konvertierung gestartet werden?" and the final note
-            EventHandler yes = (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.DialogResult = DialogResult.Yes;
-            };
-            Application.Idle += yes;
-            try
-            {
-                new NENrConverter().Convert();
-            }
-            finally
-            {
-                Application.Idle -= yes;
-            }
-
-            Assert.Equal("891234", RingsatzProvider.GetRingsatzXRowByPK(pk).NENr);
-            Assert.Equal(80M, RingsatzProvider.GetRingsatzXRowByPK(pk).Bohrung);
-            Assert.Equal("0500", UebermassProvider.GetRowByPK(u).NENr_Suffix);
         }
 
         [Fact]

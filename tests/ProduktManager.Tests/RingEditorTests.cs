@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using obverel.brilator.ProduktManager.DAL;
 using obverel.brilator.RingManager.DAL;
+using obverel.brilator.RingManager.GUI.BasisGUI;
 using obverel.brilator.RingManager.GUI.HerstellerGUI;
 using obverel.brilator.RingManager.GUI.RingGUI;
 using obverel.brilator.RingManager.GUI.RingsatzGUI;
@@ -227,6 +228,58 @@ namespace ProduktManager.Tests
                 viewer.Clear();
                 Assert.Equal("Ringsatz-Vorschau", viewer.Text);
             }
+        }
+
+        [Fact]
+        public void BasisEditorKeepsTheDieselFlagOfARowItChanges()
+        {
+            RingDataTests.NewRingsatz("9-1000", 80M, RingDataTests.Rings(), new int[0]);
+            int pk;
+            using (var edt = Open(new BasisEditor()))
+            {
+                Ctl<CheckBox>(edt, "chkbxDiesel").Checked = true;
+                Save(edt);
+                pk = edt.NewDSPK;
+            }
+            using (var edt = Open(new BasisEditor(pk)))
+            {
+                Ctl<TextBox>(edt, "txtMotor").Text = "1.9 TDI";
+                Save(edt);
+            }
+            Assert.True(BasisProvider.GetDataByPK(pk).Diesel);
+            Assert.Equal("1.9 TDI", BasisProvider.GetDataByPK(pk).Motor);
+        }
+
+        [Fact]
+        public void KonvertierenConvertsTheStoredNumbersAndTheRingsatzManagerShowsThem()
+        {
+            int u = NewUebermass("-05");
+            int pk = RingDataTests.NewRingsatz("9-1234", 80M, RingDataTests.Rings(), new[] { u }).PK;
+
+            // answers the question "Soll die Konvertierung gestartet werden?" and the final note
+            EventHandler yes = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.DialogResult = DialogResult.Yes;
+            };
+            using (var manager = Open(new RingsatzManager()))
+            {
+                Application.Idle += yes;
+                try
+                {
+                    Ctl<ToolStripButton>(manager, "tsbtnConvert").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= yes;
+                }
+                Assert.True(manager.DataChanged);
+                Assert.Equal("891234", Grid(manager, "flexGrid").Cell(1, 3).Text);   // NE-Nr
+                Assert.StartsWith("0500", Grid(manager, "flexGrid").Cell(1, 8).Text);   // Suffix
+            }
+            Assert.Equal("891234", RingsatzProvider.GetRingsatzXRowByPK(pk).NENr);
+            Assert.Equal(80M, RingsatzProvider.GetRingsatzXRowByPK(pk).Bohrung);
+            Assert.Equal("0500", UebermassProvider.GetRowByPK(u).NENr_Suffix);
         }
 
         private static T Open<T>(T form) where T : Form

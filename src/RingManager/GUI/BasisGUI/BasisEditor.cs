@@ -191,6 +191,7 @@ namespace obverel.brilator.RingManager.GUI.BasisGUI
     private void ShowData(int pk)
     {
       var basDataRow = BasisProvider.GetDataByPK(pk);
+      chkbxDiesel.Checked = (basDataRow.IsDieselNull()) ? false : basDataRow.Diesel;
       txtMotor.Text = (basDataRow.IsMotorNull()) ? "" : basDataRow.Motor;
       txtHubraum.Text = (basDataRow.IsHubraumNull()) ? "" : basDataRow.Hubraum.ToString();
       txtZylinder.Text = (basDataRow.IsZylinderNull()) ? "" : basDataRow.Zylinder;

@@ -27,7 +27,7 @@ namespace obverel.brilator.RingManager.GUI.RingsatzGUI
         private RingsatzRingXDataTable _ringsatzRingDT;
         private RingsatzUebermassXDataTable _ringsatzUebermassDT;
         private readonly RingXDataTable _ringDT;
-        private readonly UebermassXDataTable _uebermassDT;
+        private UebermassXDataTable _uebermassDT;
         /// <summary>
         /// Keyed by set PK and rebuilt whenever _ringsatzDT is replaced.
         /// </summary>
@@ -110,8 +110,8 @@ namespace obverel.brilator.RingManager.GUI.RingsatzGUI
                 _ringsatzDT = RingsatzProvider.GetData();
                 _ringsatzDT.DefaultView.Sort = "NENr ASC";
                 _ringsatzRingDT = RingsatzRingProvider.GetData();
-                // Rings and oversizes are loaded only here. RefreshRingsaetze reloads only the set
-                // tables and their link tables.
+                // Rings are loaded only here, oversizes again after Konvertieren. RefreshRingsaetze
+                // reloads only the set tables and their link tables.
                 _ringDT = RingProvider.GetDataWithoutImages();
                 _ringsatzUebermassDT = RingsatzUebermassProvider.GetData();
                 _uebermassDT = UebermassProvider.GetAllData();
@@ -592,6 +592,9 @@ namespace obverel.brilator.RingManager.GUI.RingsatzGUI
                 if (!conv.NumbersConverted)
                 {
                     conv.Convert();
+                    _uebermassDT = UebermassProvider.GetAllData();
+                    RefreshRingsaetze();
+                    _dataChanged = true;
                 }
             }
             catch (Exception ex)

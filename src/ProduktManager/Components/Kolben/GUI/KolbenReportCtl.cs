@@ -831,7 +831,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
           RingData rd = new RingData();
           rd.PK = ring.PK;
           rd.DIN = ring.Spezifikation;
-          rd.ImageBytes = ring.Bild1;
+          rd.ImageBytes = ring.IsBild1Null() ? null : ring.Bild1;
           rd.Hoehe = row.HoeheText;
           rd.Position = row.Position;
           rsData.Ringe.Add(rd);
