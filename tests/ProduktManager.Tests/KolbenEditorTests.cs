@@ -221,7 +221,7 @@ namespace ProduktManager.Tests
             {
                 viewer.ShowDetails(motor);
                 FlexCell.Grid grid = Control<FlexCell.Grid>(Control<KolbenReportCtl>(viewer, "kolbenReportCtl"), "flexGrid");
-                Assert.StartsWith(1.5M + "  R", grid.Cell(1, 9).Text);   // RingeInfo: height and ring
+                Assert.Equal(1.5M + "  R1", grid.Cell(1, 9).Text);   // RingeInfo: height and ring
             }
         }
 

@@ -17,13 +17,13 @@ namespace obverel.brilator.ProduktManager.Components.Kolben
         }
 
         /// <summary>
-        /// Drops a trailing separator pair, e.g. "a, b, " gives "a, b".
+        /// Drops the line end that the last AppendLine left, e.g. "a\r\nb\r\n" gives "a\r\nb" on Windows.
         /// </summary>
         internal static string RemoveLast2Chars(StringBuilder sb)
         {
             var str = sb.ToString();
             if (str.Length > 0)
-            str = str.Substring(0, str.Length - 2);
+            str = str.Substring(0, str.Length - Environment.NewLine.Length);
             return str;
         }
 
