@@ -67,7 +67,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben
 			//nach akt. Modell, BjVon und BjBis gruppieren
 
 			Dictionary<string, List<DSKolben.KOFahrzeugRow>> l = new Dictionary<string, List<DSKolben.KOFahrzeugRow>>();
-			// key= Modell_BjVon_BjBis 
+			// key= Modell_BjVon|BjBis 
 
 			string k;
 			// The key is Modell plus BjVon and BjBis when they are not null. For example, "Golf",
@@ -81,7 +81,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben
 				}
 				if (!r.IsBjBisNull())
 				{
-					k = k + "_" + r.BjBis;
+					k = k + "|" + r.BjBis;
 				}
 				k = k.ToUpper(); //wichtig
 
