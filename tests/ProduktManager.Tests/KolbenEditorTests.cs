@@ -225,6 +225,22 @@ namespace ProduktManager.Tests
             }
         }
 
+        [Fact]
+        public void FzgEditorOpensAVehicleWithoutBuildYears()
+        {
+            int fzg;
+            using (var adapter = TableAdapterManager2.KOFahrzeugTableAdapter)
+            {
+                adapter.InsertQuery("Käfer", null, null);
+                fzg = (int)adapter.GetNewPK();
+            }
+            using (var editor = new FzgEditor(fzg, 0))
+            {
+                Assert.Equal("Käfer", Control<TextBox>(editor, "txtModell").Text);
+                Assert.Equal("", Control<TextBox>(editor, "txtBjVon").Text);
+            }
+        }
+
         private static int NewUebermass(string suffix)
         {
             DSKolben.KOUebermassRow row = KOUebermassProvider.GetNewUebermassRow();

@@ -359,8 +359,8 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         {
             DSKolben.KOFahrzeugRow row = KOFzgProvider.GetFzg(pkFzg);
             txtModell.Text = row.Modell;
-            txtBjVon.Text = row.BjVon;
-            txtBjBis.Text = row.BjBis;
+            txtBjVon.Text = row.IsBjVonNull() ? "" : row.BjVon;
+            txtBjBis.Text = row.IsBjBisNull() ? "" : row.BjBis;
 
             // Infozeile, wo der Fzg verwendet wird
             List<DSKolben.KOMotorFahrzeugRow> motorList =
