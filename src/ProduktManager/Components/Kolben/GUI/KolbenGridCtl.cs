@@ -507,7 +507,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 			if (rowIX < 0 || rowIX > this.flexGrid.Rows - 1)
 				throw new ApplicationException("ungültiger row-Index: " + rowIX);
 
-			return this.flexGrid.Cell(this.flexGrid.ActiveCell.Row, ColIndex.PK).IntegerValue;
+			return this.flexGrid.Cell(rowIX, ColIndex.PK).IntegerValue;
 		}
 
 		internal string GetNENrByRow(int rowIX)
@@ -516,7 +516,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 			if (rowIX < 0 || rowIX > this.flexGrid.Rows - 1)
 				throw new ApplicationException("ungültiger row-Index: " + rowIX);
 
-			return this.flexGrid.Cell(this.flexGrid.ActiveCell.Row, ColIndex.KolbenNr).Text;
+			return this.flexGrid.Cell(rowIX, ColIndex.KolbenNr).Text;
 		}
 
 		public int SelectedRow

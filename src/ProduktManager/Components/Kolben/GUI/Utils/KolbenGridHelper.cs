@@ -70,7 +70,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI.Utils
          // Row 0 is the header, so only rows 1 to Rows-1 carry a TmpID.
          if (rowIX > 0 && rowIX <= (flexGrid.Rows - 1))
          {
-            return new Guid(flexGrid.Cell(flexGrid.ActiveCell.Row, ColIndex.PK).Text);
+            return new Guid(flexGrid.Cell(rowIX, ColIndex.PK).Text);
          }
          else
          {
