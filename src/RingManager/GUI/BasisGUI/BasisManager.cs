@@ -358,31 +358,36 @@ namespace obverel.brilator.RingManager.GUI.BasisGUI
 
         internal void Delete(int pk)
         {
-            if (OnStartLoadingData != null)
+            try
             {
-                OnStartLoadingData();
-            }
+                if (OnStartLoadingData != null)
+                {
+                    OnStartLoadingData();
+                }
 
-            // RefreshDataInGrid always scrolls back to row 1. The previous TopRow is kept here and
-            // restored after the reload, so the view stays near the deleted entry.
-            int topRow = flexGrid.TopRow;
+                // RefreshDataInGrid always scrolls back to row 1. The previous TopRow is kept here and
+                // restored after the reload, so the view stays near the deleted entry.
+                int topRow = flexGrid.TopRow;
 
-            // ds löschen
-            BasisProvider.DeleteByPK(pk);
-            LoadAndPrepareData();
-            ShowData();
-            if (flexGrid.TopRow != topRow)
-            {
-                flexGrid.TopRow = topRow;
-            }
+                // ds löschen
+                BasisProvider.DeleteByPK(pk);
+                LoadAndPrepareData();
+                ShowData();
+                if (flexGrid.TopRow != topRow)
+                {
+                    flexGrid.TopRow = topRow;
+                }
             
-            // Runs after the reload so the details viewer and the row highlight match the rebuilt
-            // grid.
-            UpdateDetails();
-
-            if (OnStopLoadingData != null)
+                // Runs after the reload so the details viewer and the row highlight match the rebuilt
+                // grid.
+                UpdateDetails();
+            }
+            finally
             {
-                OnStopLoadingData();
+                if (OnStopLoadingData != null)
+                {
+                    OnStopLoadingData();
+                }
             }
         }
 

@@ -310,31 +310,35 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI {
 
 		internal void DeleteDS(int pk)
 		{
-
-			if (OnStartLoadingData != null)
+			try
 			{
-				OnStartLoadingData();
+				if (OnStartLoadingData != null)
+				{
+					OnStartLoadingData();
+				}
+
+
+				// RefreshDataInGrid resets TopRow to 1. Remembering it here lets the view return to
+				// the same scroll position after the reload.
+				Int32 currentTopRow = flexGrid.TopRow;
+
+				KOMotorProvider.DeleteByPK(pk);
+
+				this.LoadAndPrepareData();
+				//nach dem Aktualisieren, soll die Zeile mit den Motordaten wieder im selben TopRow - Bereich stehen, wie vorher
+				this.ShowData();
+
+				if (flexGrid.TopRow != currentTopRow)
+				{
+					flexGrid.TopRow = currentTopRow;
+				}
 			}
-
-
-			// RefreshDataInGrid resets TopRow to 1. Remembering it here lets the view return to
-			// the same scroll position after the reload.
-			Int32 currentTopRow = flexGrid.TopRow;
-
-			KOMotorProvider.DeleteByPK(pk);
-
-			this.LoadAndPrepareData();
-			//nach dem Aktualisieren, soll die Zeile mit den Motordaten wieder im selben TopRow - Bereich stehen, wie vorher
-			this.ShowData();
-
-			if (flexGrid.TopRow != currentTopRow)
+			finally
 			{
-				flexGrid.TopRow = currentTopRow;
-			}
-
-			if (OnStopLoadingData != null)
-			{
-				OnStopLoadingData();
+				if (OnStopLoadingData != null)
+				{
+					OnStopLoadingData();
+				}
 			}
 		}
 		/// <summary>

@@ -477,32 +477,37 @@ namespace obverel.brilator.RingManager.GUI.LS.MotorGUI
 
         internal void DeleteDS(int pk)
         {
-            if (OnStartLoadingData != null)
+            try
             {
-                OnStartLoadingData();
+                if (OnStartLoadingData != null)
+                {
+                    OnStartLoadingData();
+                }
+
+                // RefreshDataInGrid resets TopRow to 1, so the scroll position is saved here and
+                // restored after reloading.
+                int topRow = flexGrid.TopRow;
+
+                MotorProvider.DeleteByPK(pk);
+
+                LoadAndPrepareData();
+                ShowData();
+
+                if (flexGrid.TopRow != topRow)
+                {
+                    flexGrid.TopRow = topRow;
+                }
+
+                // The deleted motor may have been the selected one; this re-highlights the active row
+                // or clears the viewer.
+                UpdateDetails();
             }
-
-            // RefreshDataInGrid resets TopRow to 1, so the scroll position is saved here and
-            // restored after reloading.
-            int topRow = flexGrid.TopRow;
-
-            MotorProvider.DeleteByPK(pk);
-
-            LoadAndPrepareData();
-            ShowData();
-
-            if (flexGrid.TopRow != topRow)
+            finally
             {
-                flexGrid.TopRow = topRow;
-            }
-
-            // The deleted motor may have been the selected one; this re-highlights the active row
-            // or clears the viewer.
-            UpdateDetails();
-
-            if (OnStopLoadingData != null)
-            {
-                OnStopLoadingData();
+                if (OnStopLoadingData != null)
+                {
+                    OnStopLoadingData();
+                }
             }
         }
 
