@@ -644,6 +644,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 				System.Drawing.Image newImg = ResizePic(img, srcRect.Width, srcRect.Height, true, System.Drawing.Color.Transparent, -1, -1);
 
 				e.Graphics.DrawImage(newImg, srcRect);
+				newImg.Dispose();
 				e.Handled = true;
 			}
 
@@ -665,6 +666,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 				System.Drawing.Image newImg = ResizePic(img, srcRect.Width, srcRect.Height, true, System.Drawing.Color.Transparent, -1, -1);
 
 				e.Graphics.DrawImage(newImg, srcRect);
+				newImg.Dispose();
 				e.Handled = true;
 			}
 		}

@@ -1051,6 +1051,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
           Image i = ProduktManager.Utils.BitmapHelper.ResizePic(img, r.Width, r.Height, true, Color.Transparent, -1, -1);
 
           e.Graphics.DrawImage(i, r);
+          i.Dispose();
           e.Handled = true;
         }
       }
@@ -1077,6 +1078,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
           Image i = ProduktManager.Utils.BitmapHelper.ResizePic(img, r.Width, r.Height, true, Color.Transparent, -1, -1);
 
           e.Graphics.DrawImage(i, r);
+          i.Dispose();
           e.Handled = true;
         }
       }
