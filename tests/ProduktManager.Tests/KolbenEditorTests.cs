@@ -226,6 +226,23 @@ namespace ProduktManager.Tests
         }
 
         [Fact]
+        public void MotorEditorKeepsTheOtherPistonsRemarkWhenOneIsRemoved()
+        {
+            int motor = NewMotor(NewHersteller("VW", RegionProvider.GetStartRegionPK()), NewFzg("Golf"));
+            int k2 = NewKolben("K-2");
+            using (var editor = new MotorEditor(motor, new LanguageManager()))
+            {
+                editor.GetType().GetMethod("AddSelectedKolben", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { k2 });
+                FlexCell.Grid grid = Control<FlexCell.Grid>(editor, "kolbenGrid");
+                grid.Cell(1, 5).Text = "Serie";   // Bemerkung of the engine's piston, not saved yet
+                grid.Range(2, 0, 2, grid.Cols - 1).SelectCells();
+                Assert.Null(Press(editor, "tsbtnKolbenDelete_Click"));
+                Assert.Equal(2, grid.Rows);
+                Assert.Equal("Serie", grid.Cell(1, 5).Text);
+            }
+        }
+
+        [Fact]
         public void FzgEditorOpensAVehicleWithoutBuildYears()
         {
             int fzg;

@@ -239,6 +239,20 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI.Utils
          Guid? tmpID = GetTmpIDByRow(SelectedRow);
          if (tmpID.HasValue)
          {
+            // Copies edited order and remark back into the dictionary before the rebuild below.
+            for (int row = 1; row < flexGrid.Rows; row++)
+            {
+               KolbenReportObject entry;
+               if (_complexData.TryGetValue(new Guid(flexGrid.Cell(row, ColIndex.PK).Text), out entry))
+               {
+                  int? order = ToInt(flexGrid.Cell(row, ColIndex.Reihenfolge).Text);
+                  if (order.HasValue)
+                  {
+                     entry.Reihenfolge = order.Value;
+                  }
+                  entry.Bemerkung = flexGrid.Cell(row, ColIndex.Bemerkung).Text;
+               }
+            }
             _complexData.Remove(tmpID.Value);
             _hasChanges = true;
             // Rebuilds every row from the dictionary, sorted by stored order.
