@@ -80,6 +80,9 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 
                     // A selection dialog closes through OK or Cancel, not through Close.
                     tsbtnClose.Visible = false;
+
+                    zylinderGridCtl.Init(ZylinderGridCtl.Mode.Select, _lm, false, false, AppMode.Manager);
+                    zylinderGridCtl.ShowAllZylinder();
                     break;
             }
 
