@@ -85,6 +85,7 @@ namespace obverel.brilator.ProduktManager.Components.RingAbgleich.BO
                 PKRingsatz = this.PKRingsatz,
                 PKUebermass = this.PKUebermass,
                 Bohrung = this.Bohrung,
+                ModText = this.ModText,
                 Ringe = this.Ringe.ConvertAll(r => r.Clone()),
                 FormatInfo = this.FormatInfo.Clone()
             };
