@@ -55,7 +55,7 @@ namespace obverel.brilator.ProduktManager.Components.RingAbgleich.DAL
                     while (odbcReader.Read())
                     {
                         // Only rows with a non-empty NE item number become ring sets.
-                        if (odbcReader["NE Item No_"] != null)
+                        if (odbcReader["NE Item No_"] != null && odbcReader["NE Item No_"] != DBNull.Value)
                         {
                             string s = (string) odbcReader["NE Item No_"];
                             if (s != "")
