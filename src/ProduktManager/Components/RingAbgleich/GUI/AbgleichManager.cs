@@ -829,6 +829,12 @@ namespace obverel.brilator.ProduktManager.Components.RingAbgleich.GUI
 
 		private void ShowStatusLabel(string text)
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new Action<string>(ShowStatusLabel), text);
+				return;
+			}
+
 			tsslblStatus.Text = text;
 			tsslblStatus.Visible = true;
 		}
