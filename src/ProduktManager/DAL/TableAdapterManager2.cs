@@ -788,9 +788,9 @@ namespace obverel.brilator.ProduktManager.DAL
 
             try
             {
-                // Update and delete statements pass through unchanged; only inserts produce a new
-                // key.
-                if (e.StatementType == System.Data.StatementType.Insert)
+                // Update and delete statements and failed inserts pass through unchanged; only
+                // successful inserts produce a new key.
+                if (e.StatementType == System.Data.StatementType.Insert && e.Errors == null)
                 {
                     int id;
                     // @@IDENTITY is tracked per connection. The query must therefore run on the
