@@ -235,7 +235,7 @@ namespace obverel.brilator.ProduktManager.GUI.RingsatzGUI
             InitControls();
             this.Text = "Ringsatz auswählen";
             _selectedPK = null;
-            _canceled = false;
+            _canceled = true;
         }
 
         #endregion
@@ -375,6 +375,7 @@ namespace obverel.brilator.ProduktManager.GUI.RingsatzGUI
 
         private void tsbtnSelect_Click(object sender, EventArgs e)
         {
+            _canceled = false;
             // keiner is null unser ringsatzpk will aber keinen "keiner" erstellen
             _selectedPK = GetRingsatzPK();
             if (_selectedPK == -1 && _selectedPK != null)
