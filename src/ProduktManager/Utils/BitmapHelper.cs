@@ -21,12 +21,11 @@ namespace obverel.brilator.ProduktManager.Utils
             // ApplicationException with the original as inner exception.
             try
             {
-                using (MemoryStream ms = new MemoryStream(bytes))
-                {
-                    // true makes GDI+ use the color management embedded in the file.
-                    Drawing.Image image = Drawing.Image.FromStream(ms, true);
-                    return image;
-                }
+                // The stream must stay open for the whole lifetime of the image.
+                MemoryStream ms = new MemoryStream(bytes);
+                // true makes GDI+ use the color management embedded in the file.
+                Drawing.Image image = Drawing.Image.FromStream(ms, true);
+                return image;
             }
             catch (Exception e)
             {
