@@ -104,6 +104,20 @@ namespace ProduktManager.Tests
         }
 
         [Fact]
+        public void RingChangedAndRingAddedAreSavedTogether()
+        {
+            int r1 = NewRing("R1");
+            DSRinge.RingXDataTable table = RingProvider.GetDataWithoutImages();
+            table.FindByPK(r1).Spezifikation = "R1 neu";
+            DSRinge.RingXRow added = table.NewRingXRow();
+            added.Spezifikation = "R2";
+            table.Rows.Add(added);
+            RingProvider.UpdateAllExceptBilder(table);
+
+            Assert.Equal(new[] { "R1 neu", "R2" }, RingProvider.GetDataWithoutImages().Select(r => r.Spezifikation).OrderBy(t => t));
+        }
+
+        [Fact]
         public void NewWorkingVersionClosesTheCurrentOne()
         {
             DBVersionProvider.CreateNewArbeitsVersion("Arbeitsversion 2", "Version 1");

@@ -101,7 +101,10 @@ namespace obverel.brilator.RingManager.DAL
                 ta.Update(allData);
             }
 
-            rdt.AcceptChanges();
+            foreach (DataRow row in rdt.Select(null, null, DataViewRowState.ModifiedCurrent))
+            {
+                row.AcceptChanges();
+            }
         }
 
         /// <summary>
