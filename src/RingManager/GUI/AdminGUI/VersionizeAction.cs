@@ -106,9 +106,9 @@ namespace obverel.brilator.RingManager.GUI.AdminGUI
                 }
 
                 ResetNewAndModFlags(_prodGroups, out proceed, out errMsg);
-                SetVisibleToCustomer(_prodGroups, out proceed, out errMsg);
+                if (proceed) SetVisibleToCustomer(_prodGroups, out proceed, out errMsg);
 
-                CancelArchivedNewFlags(_prodGroups, out proceed, out errMsg);
+                if (proceed) CancelArchivedNewFlags(_prodGroups, out proceed, out errMsg);
 
                 if (proceed == false)
                 {
