@@ -1333,6 +1333,7 @@ namespace obverel.brilator.RingManager
 
                         if (_mode == AppMode.Customer)
                         {
+                            _ignoreLanguageChange = true;
                             tscbCustomerLanguage.ComboBox.DataSource = _languageManager.GetLanguages();
 
                             SetLanguage(_languageManager.GetActiveLanguage());
