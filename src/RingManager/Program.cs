@@ -108,7 +108,7 @@ namespace obverel.brilator.RingManager
 
             try
             {
-                string infoFile = System.Environment.CurrentDirectory + "\\ProduktManager.info";                
+                string infoFile = Application.StartupPath + "\\ProduktManager.info";                
 
                 if (File.Exists(infoFile))
                 {

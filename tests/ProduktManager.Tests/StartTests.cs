@@ -24,6 +24,7 @@ namespace ProduktManager.Tests
         private readonly TestDatabase _db;
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ProduktManager.Start." + Guid.NewGuid().ToString("N"));
         private readonly string _exeFolder = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+        private static readonly string InfoFile = Path.Combine(Application.StartupPath, "ProduktManager.info");
 
         public StartTests(TestDatabase db)
         {
@@ -38,6 +39,7 @@ namespace ProduktManager.Tests
                 TableAdapterManager2.Connection.Close();
             _db.Reset();
             File.Delete(Path.Combine(_exeFolder, "NE.nedb"));
+            File.Delete(InfoFile);
             Directory.Delete(_folder, true);
         }
 
@@ -50,7 +52,7 @@ namespace ProduktManager.Tests
             Assert.Equal("Customer", Mode("geheim", "keine", "keine", "dbpwd"));
 
             // Without the file: the program's message, and no start.
-            File.Delete(Path.Combine(_folder, "ProduktManager.info"));
+            File.Delete(InfoFile);
             object[] args = new object[3];
             string shown = MessageBoxes.CloseWhile(() => GetMode(args));
             Assert.Equal("Fehler beim Start", shown);
@@ -101,7 +103,7 @@ namespace ProduktManager.Tests
         {
             Run("bash", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "make-info.sh") + "\" " +
                 string.Join(" ", new[] { adminPwd, adminGroup, managerGroup, dbPwd }.Select(a => "\"" + a + "\"")) +
-                " \"" + Path.Combine(_folder, "ProduktManager.info") + "\"");
+                " \"" + InfoFile + "\"");
             object[] args = new object[3];
             object mode = null;
             Assert.Null(MessageBoxes.CloseWhile(() => mode = GetMode(args)));
@@ -111,7 +113,7 @@ namespace ProduktManager.Tests
             return mode.ToString();
         }
 
-        /// <summary>Program.GetMode reads ProduktManager.info from the working directory; Main sets its log first.</summary>
+        /// <summary>Program.GetMode reads ProduktManager.info from the program's folder, not the working directory; Main sets its log first.</summary>
         private object GetMode(object[] args)
         {
             typeof(Program).GetField("_log", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, log4net.LogManager.GetLogger(typeof(Program)));
