@@ -171,6 +171,8 @@ namespace obverel.brilator.RingManager.Utils
 
                 if (strFromReg != null)
                 {
+                    int[] displayIndexes = new int[strFromReg.Count];
+                    int[] columnIndexes = new int[strFromReg.Count];
                     // Entries are applied by position. More entries than columns throws (wrapped
                     // below); fewer leaves the remaining columns unchanged.
                     for (int i = 0; i < strFromReg.Count; i++)
@@ -178,9 +180,17 @@ namespace obverel.brilator.RingManager.Utils
                         string[] strSaved = strFromReg[i].Split(',');
                         // Int16.Parse fails on values above 32767, which also ends in the wrapped
                         // exception.
-                        dataGridView.Columns[i].DisplayIndex = Int16.Parse(strSaved[0]);
+                        displayIndexes[i] = Int16.Parse(strSaved[0]);
+                        columnIndexes[i] = i;
                         dataGridView.Columns[i].Width = Int16.Parse(strSaved[1]);
                         dataGridView.Columns[i].Visible = Boolean.Parse(strSaved[2]);
+                    }
+                    // Display indexes are assigned in ascending order so later assignments do not
+                    // shift columns already placed.
+                    Array.Sort(displayIndexes, columnIndexes);
+                    for (int j = 0; j < displayIndexes.Length; j++)
+                    {
+                        dataGridView.Columns[columnIndexes[j]].DisplayIndex = displayIndexes[j];
                     }
                 }
             }
