@@ -193,9 +193,12 @@ namespace obverel.brilator.RingManager.Utils.FilterToolstrip
                 _updateTargets = false;
                 RegionComboHelper.SelectRegionByPK(_tscbRegion, hr.FK_Region);
                 _updateTargets = true;
-                // The manufacturer is selected after updates are back on, so this selection alone
-                // triggers the refresh.
-                HerstellerComboHelper.SelectByPK(_tscbHersteller, pkHersteller);
+                // The manufacturer is selected after updates are back on, so this selection
+                // triggers the refresh. If it is already selected, the data is shown directly.
+                if (HerstellerComboHelper.GetSelectedHersteller(_tscbHersteller) == pkHersteller)
+                    CollectFilterInfoAndShowData();
+                else
+                    HerstellerComboHelper.SelectByPK(_tscbHersteller, pkHersteller);
                 // In SelectRegionByPK wird die HerstellerCombo gefüllt
                 // und ein SelectedIndexChanged gefeuert. Daher _updateTargets false.
             }
