@@ -23,8 +23,12 @@ namespace obverel.brilator.RingManager.Utils
                 if (text.Contains("/"))
                 {
                     string[] fraction = text.Split(@"/".ToCharArray());
-                    int tmpFZ = int.Parse(fraction[0]);
-                    int tmpFN = int.Parse(fraction[1]);
+                    int tmpFZ, tmpFN;
+                    if (!int.TryParse(fraction[0], out tmpFZ) || !int.TryParse(fraction[1], out tmpFN))
+                    {
+                        result = 0M;
+                        return false;
+                    }
                     // Example: "3/4\"" gives 3 / 4 * 25.4 = 19.05.
                     result = (decimal)tmpFZ / (decimal)tmpFN * offset;
                     return true;
@@ -39,7 +43,13 @@ namespace obverel.brilator.RingManager.Utils
                 else
                 {
                     // Example: "2\"" gives 50.8.
-                    result = (int.Parse(text) * offset);
+                    int whole;
+                    if (!int.TryParse(text, out whole))
+                    {
+                        result = 0M;
+                        return false;
+                    }
+                    result = (whole * offset);
                     return true;
                 }
             }

@@ -225,7 +225,7 @@ namespace obverel.brilator.RingManager.GUI.RingsatzGUI
                 catch (Exception ex)
                 {
                     // IsInch also matches texts with other characters around the number, which
-                    // TryParse cannot read (e.g. "ca. 1/16\"").
+                    // TryParse cannot read (e.g. "ca. 1,5\"").
                     _log.Debug("Höhe nicht lesbar: " + text, ex);
                     hoehe = 0;
                     return false;
