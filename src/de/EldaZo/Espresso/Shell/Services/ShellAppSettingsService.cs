@@ -46,7 +46,7 @@ namespace de.EldaZo.Espresso.Shell.Services {
                 localFileSettings,
                 false,
                 property.Default,
-                SettingsSerializeAs.String,
+                property.Type == typeof( System.Collections.Specialized.StringCollection ) ? SettingsSerializeAs.Xml : SettingsSerializeAs.String,
                 new SettingsAttributeDictionary(),
                 false,
                 false );
@@ -73,7 +73,8 @@ namespace de.EldaZo.Espresso.Shell.Services {
         }
 
         /// <summary>
-        /// Only these three types are accepted. Each is stored as a string.
+        /// Only these three types are accepted. String and int are stored as strings,
+        /// StringCollection as XML.
         /// </summary>
         protected override bool IsTypeSupported( Type type ) {
             if( type == typeof( string )
