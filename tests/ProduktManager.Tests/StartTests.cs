@@ -14,7 +14,7 @@ using Xunit;
 namespace ProduktManager.Tests
 {
     /// <summary>
-    /// The start path (J1): Program's mode decision from ProduktManager.info (made with
+    /// The start path: Program's mode decision from ProduktManager.info (made with
     /// stubs/make-info.sh) and the user's groups, and MainForm connecting to the working database
     /// and to a customer file NE.nedb (made with stubs/make-nedb.sh), as its start timer does.
     /// </summary>
