@@ -90,15 +90,15 @@ namespace obverel.brilator.RingManager.DAL
             using (HerstellerXTableAdapter ta = TableAdapterManager2.HerstellerXTableAdapter)
             {
                 DSRinge.HerstellerXDataTable dt = ta.GetData();
-                DSRinge.HerstellerXDataTable dtWithVW = new DSRinge.HerstellerXDataTable();
+                DSRinge.HerstellerXDataTable dtWithoutVerweis = new DSRinge.HerstellerXDataTable();
 
                 foreach (DSRinge.HerstellerXRow row in dt.Rows)
                 {
                     string verweis = row.IsVerweisNull() ? "" : row.Verweis.Trim();
                     if (string.IsNullOrEmpty(verweis))
-                        dtWithVW.ImportRow(row);
+                        dtWithoutVerweis.ImportRow(row);
                 }
-                return dtWithVW;
+                return dtWithoutVerweis;
             }
         }
 
