@@ -19,7 +19,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben
         /// <summary>
         /// Drops the line end that the last AppendLine left, e.g. "a\r\nb\r\n" gives "a\r\nb" on Windows.
         /// </summary>
-        internal static string RemoveLast2Chars(StringBuilder sb)
+        internal static string RemoveLastNewLine(StringBuilder sb)
         {
             var str = sb.ToString();
             if (str.Length > 0)

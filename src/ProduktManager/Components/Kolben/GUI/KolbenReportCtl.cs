@@ -489,7 +489,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         sb.AppendLine(bemerkung);
       }
 
-      string result = FormatHelper.RemoveLast2Chars(sb);
+      string result = FormatHelper.RemoveLastNewLine(sb);
       return result;
     }
 
@@ -500,7 +500,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         StringBuilder sb = new StringBuilder();
         sb.AppendLine(rsData.NENr + "0000");
 
-        string result = FormatHelper.RemoveLast2Chars(sb);
+        string result = FormatHelper.RemoveLastNewLine(sb);
         return result;
       }
       else
@@ -516,7 +516,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         StringBuilder sb = new StringBuilder();
         sb.AppendLine(zylData.NENr + "0000");
 
-        string result = FormatHelper.RemoveLast2Chars(sb);
+        string result = FormatHelper.RemoveLastNewLine(sb);
         return result;
       }
       else
@@ -569,7 +569,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
       }
       sb.AppendLine("GL " + FormatHelper.ToMM(row.Gesamtlaenge));
 
-      string result = FormatHelper.RemoveLast2Chars(sb);
+      string result = FormatHelper.RemoveLastNewLine(sb);
       return result;
     }
 
@@ -601,7 +601,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         sb.AppendLine("HKÜ");
       }
 
-      string result = FormatHelper.RemoveLast2Chars(sb);
+      string result = FormatHelper.RemoveLastNewLine(sb);
       return result;
     }
 
@@ -628,7 +628,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
           sb.AppendLine(rd.Hoehe + "  " + rd.DIN);
         }
 
-        string result = FormatHelper.RemoveLast2Chars(sb);
+        string result = FormatHelper.RemoveLastNewLine(sb);
         return result;
       }
       else
@@ -664,7 +664,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         sb.AppendLine("GL " + FormatHelper.ToMM(zylData.Gesamtlaenge));
         sb.AppendLine(zylData.Typ);
 
-        string result = FormatHelper.RemoveLast2Chars(sb);
+        string result = FormatHelper.RemoveLastNewLine(sb);
         return result;
 
       }
