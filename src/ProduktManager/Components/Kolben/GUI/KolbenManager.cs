@@ -264,15 +264,15 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 		{
 			try
 			{
-				string neTextigeNE_Nr = tstxtGoto.Text.Trim();
+				string gotoNENr = tstxtGoto.Text.Trim();
 				// Empty or whitespace-only input neither searches nor beeps.
-				if (string.IsNullOrEmpty(neTextigeNE_Nr))
+				if (string.IsNullOrEmpty(gotoNENr))
 				{
 					return;
 				}
 
 				bool found;
-				int row = kolbenGridCtrl.FindRowByNENrSubstring(neTextigeNE_Nr, out found);
+				int row = kolbenGridCtrl.FindRowByNENrSubstring(gotoNENr, out found);
 				if (found)
 				{
 					kolbenGridCtrl.HighlightAndShowRow(row);
