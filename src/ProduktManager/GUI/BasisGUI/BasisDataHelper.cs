@@ -114,14 +114,14 @@ namespace obverel.brilator.ProduktManager.GUI.BasisGUI
                     // RingsatzInfoDict access above, so this line must stay after that access.
                     bi.RingsatzPosition =
                         _ringsatzReihenfolgeDict[row.FK_Ringsatz];
-                    var rrdtl = rsrDT.Where(
+                    var ringsatzRingRows = rsrDT.Where(
                          r => r.FK_Ringsatz == row.FK_Ringsatz)
                          .OrderBy(r => r.Position);
                     string htext = "";
                     string sep = Settings.Default.HoeheSep;
-                    foreach (var rrrrow in rrdtl)
+                    foreach (var ringsatzRingRow in ringsatzRingRows)
                     {
-                        htext = htext + rrrrow.HoeheText + sep;
+                        htext = htext + ringsatzRingRow.HoeheText + sep;
                     }
                     // Drops the trailing separator. For example, heights "2.0" and "1.5" with
                     // separator " / " give "2.0 / 1.5 / ", trimmed to "2.0 / 1.5". Without heights
