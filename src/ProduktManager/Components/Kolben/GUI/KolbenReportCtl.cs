@@ -312,21 +312,19 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 
     private Image CreateImage(KOKolbenRow kolben)
     {
-      Image ib = null;
+      Image imageBoden = null;
       if (!kolben.IsBildBodenNull())
       {
-        ib = ProduktManager.Utils.BitmapHelper.ToImage(kolben.BildBoden);
+        imageBoden = ProduktManager.Utils.BitmapHelper.ToImage(kolben.BildBoden);
       }
 
-      Image ii = null;
+      Image imageSeite = null;
       if (!kolben.IsBildSeiteNull())
       {
-        ii = ProduktManager.Utils.BitmapHelper.ToImage(kolben.BildSeite);
+        imageSeite = ProduktManager.Utils.BitmapHelper.ToImage(kolben.BildSeite);
       }
 
-      Bitmap iii = ProduktManager.Utils.BitmapHelper.CombineKolbenImages(ii, ib);
-
-      return iii;
+      return ProduktManager.Utils.BitmapHelper.CombineKolbenImages(imageSeite, imageBoden);
     }
 
     private Image CreateImage(RingsatzData rsData)
