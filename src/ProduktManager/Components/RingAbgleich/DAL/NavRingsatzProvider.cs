@@ -36,8 +36,8 @@ namespace obverel.brilator.ProduktManager.Components.RingAbgleich.DAL
                     
                     _log.DebugFormat("Anzahl Ringsätze SQL: {0}", sql);
 
-                    OdbcCommand ocmdCountRing = new OdbcCommand(sql, conn);
-                    int ringsatzCnt = (int)ocmdCountRing.ExecuteScalar();
+                    OdbcCommand ocmdCountRingsatz = new OdbcCommand(sql, conn);
+                    int ringsatzCnt = (int)ocmdCountRingsatz.ExecuteScalar();
 
                     sql = string.Format(
                         "SELECT No_, [NE Item No_], Diameter, [Height 1], [Height 2], [Height 3], [Height 4], [Height 5] FROM [{0}] WHERE {1}",
