@@ -167,17 +167,17 @@ namespace obverel.brilator.RingManager.Utils
             {
                 var fullName = dataGridView.Parent.Name + "_" + dataGridView.Name;
                 var property = new AppSettingProperty<StringCollection>(fullName);
-                StringCollection strFromReg = ReadValue<StringCollection>(property);
+                StringCollection strFromSettings = ReadValue<StringCollection>(property);
 
-                if (strFromReg != null)
+                if (strFromSettings != null)
                 {
-                    int[] displayIndexes = new int[strFromReg.Count];
-                    int[] columnIndexes = new int[strFromReg.Count];
+                    int[] displayIndexes = new int[strFromSettings.Count];
+                    int[] columnIndexes = new int[strFromSettings.Count];
                     // Entries are applied by position. More entries than columns throws (wrapped
                     // below); fewer leaves the remaining columns unchanged.
-                    for (int i = 0; i < strFromReg.Count; i++)
+                    for (int i = 0; i < strFromSettings.Count; i++)
                     {
-                        string[] strSaved = strFromReg[i].Split(',');
+                        string[] strSaved = strFromSettings[i].Split(',');
                         // Int16.Parse fails on values above 32767, which also ends in the wrapped
                         // exception.
                         displayIndexes[i] = Int16.Parse(strSaved[0]);
