@@ -22,10 +22,8 @@ namespace obverel.brilator.ProduktManager.DAL
 
                 // Wraps the text for a LIKE contains match: "abc" becomes "%abc%". A null Text
                 // concatenates as empty and gives "%%".
-                string tmpDummy = "%" + sd.Text + "%";
-                string tmpText = tmpDummy;
                 // The same pattern is passed for both text parameters of the queries.
-                string tmpZasatz = tmpDummy;
+                string likeText = "%" + sd.Text + "%";
                 // -1 stands for "no bore given". It only reaches the queries whose mode includes
                 // Bohrung.
                 decimal tmpBohrung = -1;
@@ -37,24 +35,24 @@ namespace obverel.brilator.ProduktManager.DAL
                 switch (sd.SearchDefSummUp)
                 {
                     case SearchDefSummUp.OnlyText:
-                        table = adapter.GetDataByText(tmpZasatz, tmpText);
+                        table = adapter.GetDataByText(likeText, likeText);
                         break;
                     case SearchDefSummUp.OnlyBohrung:
                         table = adapter.GetDataByBohrung(tmpBohrung);
                         break;
                     case SearchDefSummUp.TextAndBohrung:
-                        table = adapter.GetDataByTextAndBohrung(tmpZasatz, tmpText, tmpBohrung);
+                        table = adapter.GetDataByTextAndBohrung(likeText, likeText, tmpBohrung);
                         break;
                     case SearchDefSummUp.TextAndHersteller:
                         // The Hersteller modes read sd.Hersteller.Value, so Hersteller must be set
                         // for them.
-                        table = adapter.GetDataByTextAndHersteller(tmpZasatz, tmpText, sd.Hersteller.Value);
+                        table = adapter.GetDataByTextAndHersteller(likeText, likeText, sd.Hersteller.Value);
                         break;
                     case SearchDefSummUp.BohrungAndHersteller:
                         table = adapter.GetDataByBohrungAndHersteller(tmpBohrung, sd.Hersteller.Value);
                         break;
                     case SearchDefSummUp.TextAndBohrungAndHersteller:
-                        table = adapter.GetDataByTextAndBohrungAndHersteller(tmpZasatz, tmpText, tmpBohrung, sd.Hersteller.Value);
+                        table = adapter.GetDataByTextAndBohrungAndHersteller(likeText, likeText, tmpBohrung, sd.Hersteller.Value);
                         break;
                     // Any new SearchDefSummUp value must get its own case here, or the search
                     // throws.
