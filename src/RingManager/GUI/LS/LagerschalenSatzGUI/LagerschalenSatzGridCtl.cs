@@ -96,52 +96,51 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
     private void InitGrid()
     {
       flexGrid.Rows = 1;
-      // 15 equals ColIndex.ColCount. Column 0 carries no data, while column 1 holds the PK and
-      // column 13 the line count, both hidden.
-      flexGrid.Cols = 15;
+      // Column 0 carries no data, while the PK and the line count columns are hidden.
+      flexGrid.Cols = ColIndex.ColCount;
 
       flexGrid.Locked = true;
       flexGrid.BackColor2 = System.Drawing.Color.Beige;
 
       flexGrid.AllowUserSort = false;  // sonst ist alles markiert und kann nicht kopiert werden
 
-      flexGrid.Column(1).Visible = false;
-      flexGrid.Column(1).Locked = true;
+      flexGrid.Column(ColIndex.PK).Visible = false;
+      flexGrid.Column(ColIndex.PK).Locked = true;
 
-      flexGrid.Column(13).Visible = false;
-      flexGrid.Column(13).Locked = true;
+      flexGrid.Column(ColIndex.HeightCount).Visible = false;
+      flexGrid.Column(ColIndex.HeightCount).Locked = true;
 
       // Head-Texte
-      flexGrid.Cell(0, 2).Text = "Auswahl";
-      flexGrid.Cell(0, 2).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 3).Text = "";
-      flexGrid.Cell(0, 3).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 4).Text = "NE-Nr";
-      flexGrid.Cell(0, 4).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 5).Text = "Bezeichnung";
-      flexGrid.Cell(0, 5).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 6).Text = "Hälften";
-      flexGrid.Cell(0, 6).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 7).Text = "Wellenmaß";
-      flexGrid.Cell(0, 7).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 8).Text = "Gehäusemaß";
-      flexGrid.Cell(0, 8).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 9).Text = "Breite";
-      flexGrid.Cell(0, 9).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 10).Text = "Wandstärke";
-      flexGrid.Cell(0, 10).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 11).Text = "Material";
-      flexGrid.Cell(0, 11).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
-      flexGrid.Cell(0, 12).Text = "Übermaß";
-      flexGrid.Cell(0, 12).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Selected).Text = "Auswahl";
+      flexGrid.Cell(0, ColIndex.Selected).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.IsNew).Text = "";
+      flexGrid.Cell(0, ColIndex.IsNew).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.NENr).Text = "NE-Nr";
+      flexGrid.Cell(0, ColIndex.NENr).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Bezeichnung).Text = "Bezeichnung";
+      flexGrid.Cell(0, ColIndex.Bezeichnung).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.AnzahlHaelften).Text = "Hälften";
+      flexGrid.Cell(0, ColIndex.AnzahlHaelften).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Wellenmass).Text = "Wellenmaß";
+      flexGrid.Cell(0, ColIndex.Wellenmass).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Gehaeusemass).Text = "Gehäusemaß";
+      flexGrid.Cell(0, ColIndex.Gehaeusemass).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Breite).Text = "Breite";
+      flexGrid.Cell(0, ColIndex.Breite).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Wandstaerke).Text = "Wandstärke";
+      flexGrid.Cell(0, ColIndex.Wandstaerke).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Material).Text = "Material";
+      flexGrid.Cell(0, ColIndex.Material).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.Uebermass).Text = "Übermaß";
+      flexGrid.Cell(0, ColIndex.Uebermass).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
 
-      flexGrid.Cell(0, 14).Text = "sichtbar für Kunde";
-      flexGrid.Cell(0, 14).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
+      flexGrid.Cell(0, ColIndex.VisibleToCustomer).Text = "sichtbar für Kunde";
+      flexGrid.Cell(0, ColIndex.VisibleToCustomer).Alignment = FlexCell.AlignmentEnum.grxAlignCenterCenter;
 
 
       FlexGridHelper.ToBoolCol(flexGrid, ColIndex.Selected);
 
-      flexGrid.Column(3).Alignment = FlexCell.AlignmentEnum.grxAlignLeftCenter;
+      flexGrid.Column(ColIndex.IsNew).Alignment = FlexCell.AlignmentEnum.grxAlignLeftCenter;
 
       // NE-Nr
       flexGrid.Column(ColIndex.NENr).Alignment = FlexCell.AlignmentEnum.grxAlignLeftCenter;
@@ -213,14 +212,14 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
     {
         for (int i = 1; i < flexGrid.Rows; i++)
         {
-            flexGrid.Cell(i, 5).WrapText = true;
-            flexGrid.Cell(i, 6).WrapText = true;
-            flexGrid.Cell(i, 7).WrapText = true;
-            flexGrid.Cell(i, 8).WrapText = true;
-            flexGrid.Cell(i, 9).WrapText = true;
-            flexGrid.Cell(i, 10).WrapText = true;
-            flexGrid.Cell(i, 11).WrapText = true;
-            flexGrid.Cell(i, 12).WrapText = true;
+            flexGrid.Cell(i, ColIndex.Bezeichnung).WrapText = true;
+            flexGrid.Cell(i, ColIndex.AnzahlHaelften).WrapText = true;
+            flexGrid.Cell(i, ColIndex.Wellenmass).WrapText = true;
+            flexGrid.Cell(i, ColIndex.Gehaeusemass).WrapText = true;
+            flexGrid.Cell(i, ColIndex.Breite).WrapText = true;
+            flexGrid.Cell(i, ColIndex.Wandstaerke).WrapText = true;
+            flexGrid.Cell(i, ColIndex.Material).WrapText = true;
+            flexGrid.Cell(i, ColIndex.Uebermass).WrapText = true;
         }
 
     }
@@ -229,8 +228,8 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
     {
         for (int i = 1; i < flexGrid.Rows; i++)
         {
-            flexGrid.Cell(i, 3).ForeColor = System.Drawing.Color.Red;
-            flexGrid.Cell(i, 3).FontBold = true;
+            flexGrid.Cell(i, ColIndex.IsNew).ForeColor = System.Drawing.Color.Red;
+            flexGrid.Cell(i, ColIndex.IsNew).FontBold = true;
         }
     }
 
@@ -238,9 +237,9 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
     {
       for (int i = 1; i < flexGrid.Rows; i++)
       {
-        // Column 13 must already hold a number for every data row, so this runs only after
-        // FillDataInGrid. With just the header row the loop does nothing.
-        int heightCount = Int32.Parse(flexGrid.Cell(i, 13).Text);
+        // The line count column must already hold a number for every data row, so this runs
+        // only after FillDataInGrid. With just the header row the loop does nothing.
+        int heightCount = Int32.Parse(flexGrid.Cell(i, ColIndex.HeightCount).Text);
         // Each text line takes the header row's height minus 6. Example: a header height of 20 and
         // a count of 3 give 3 * (20 - 6) = 42. A count of 0 comes from a set with no details and
         // no oversizes, and it gives a zero-height row.
@@ -252,7 +251,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
     {
       int rowCount = _complexData.Count;
 
-      flexGrid.Cols = 15;
+      flexGrid.Cols = ColIndex.ColCount;
       flexGrid.Rows = rowCount + 1;
 
       List<LagerschalenSatzReportObject> list = _complexData.Values.OrderBy(d => d.NENrText).ToList();
@@ -316,14 +315,14 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
         if (activeRow > 0 && _mode == Mode.Select)  // mode == Select
         {
             int pk = flexGrid.Cell(activeRow, ColIndex.PK).IntegerValue;
-            if (flexGrid.Cell(activeRow, 2).BooleanValue)
+            if (flexGrid.Cell(activeRow, ColIndex.Selected).BooleanValue)
             {
-                flexGrid.Cell(activeRow, 2).Text = "0";
+                flexGrid.Cell(activeRow, ColIndex.Selected).Text = "0";
                 _selectedLSS.Remove(pk);
             }
             else
             {
-                flexGrid.Cell(activeRow, 2).Text = "1";
+                flexGrid.Cell(activeRow, ColIndex.Selected).Text = "1";
                 _selectedLSS.Add(pk);
             }
             if (OnLSSSelectionChanged != null)
@@ -337,15 +336,15 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
         // toggles both the new marker and customer visibility and raises the event twice.
         if (activeRow > 0 && _mode == Mode.View && _allowToggleNew)
         {
-            if (flexGrid.Cell(activeRow, 3).Text == "")
+            if (flexGrid.Cell(activeRow, ColIndex.IsNew).Text == "")
             {
                 // GetLSSMotRows treats any non-empty text as new, so both this literal and the
                 // localized text from FillDataInGrid count.
-                flexGrid.Cell(activeRow, 3).Text = "neu";
+                flexGrid.Cell(activeRow, ColIndex.IsNew).Text = "neu";
             }
             else
             {
-                flexGrid.Cell(activeRow, 3).Text = "";
+                flexGrid.Cell(activeRow, ColIndex.IsNew).Text = "";
             }
             if (OnLSSSelectionChanged != null)
             {
@@ -381,16 +380,16 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
       if (_gridInitialized)
       {
         // Columns 2 and 14 keep the fixed headings from InitGrid.
-        flexGrid.Cell(0, 3).Text = "";
-        flexGrid.Cell(0, 4).Text = _lm.GetText(BezeichnerID.colLSSCtlNENr);
-        flexGrid.Cell(0, 5).Text = _lm.GetText(BezeichnerID.colLSSCtlzeichnung);
-        flexGrid.Cell(0, 6).Text = _lm.GetText(BezeichnerID.colLSSCtlAnzahlHaelften);
-        flexGrid.Cell(0, 7).Text = _lm.GetText(BezeichnerID.colLSSCtlWellenmass);
-        flexGrid.Cell(0, 8).Text = _lm.GetText(BezeichnerID.colLSSCtlGehaeusemass);
-        flexGrid.Cell(0, 9).Text = _lm.GetText(BezeichnerID.colLSSCtlBreite);
-        flexGrid.Cell(0, 10).Text = _lm.GetText(BezeichnerID.colLSSCtlWandstaerke);
-        flexGrid.Cell(0, 11).Text = _lm.GetText(BezeichnerID.colLSSCtlMaterial);
-        flexGrid.Cell(0, 12).Text = _lm.GetText(BezeichnerID.colLSSCtlUebermass);
+        flexGrid.Cell(0, ColIndex.IsNew).Text = "";
+        flexGrid.Cell(0, ColIndex.NENr).Text = _lm.GetText(BezeichnerID.colLSSCtlNENr);
+        flexGrid.Cell(0, ColIndex.Bezeichnung).Text = _lm.GetText(BezeichnerID.colLSSCtlzeichnung);
+        flexGrid.Cell(0, ColIndex.AnzahlHaelften).Text = _lm.GetText(BezeichnerID.colLSSCtlAnzahlHaelften);
+        flexGrid.Cell(0, ColIndex.Wellenmass).Text = _lm.GetText(BezeichnerID.colLSSCtlWellenmass);
+        flexGrid.Cell(0, ColIndex.Gehaeusemass).Text = _lm.GetText(BezeichnerID.colLSSCtlGehaeusemass);
+        flexGrid.Cell(0, ColIndex.Breite).Text = _lm.GetText(BezeichnerID.colLSSCtlBreite);
+        flexGrid.Cell(0, ColIndex.Wandstaerke).Text = _lm.GetText(BezeichnerID.colLSSCtlWandstaerke);
+        flexGrid.Cell(0, ColIndex.Material).Text = _lm.GetText(BezeichnerID.colLSSCtlMaterial);
+        flexGrid.Cell(0, ColIndex.Uebermass).Text = _lm.GetText(BezeichnerID.colLSSCtlUebermass);
       }
     }
 
@@ -634,7 +633,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
       found = false;
       for (int row = 1; row < flexGrid.Rows; row++)
       {
-        int rowPK = flexGrid.Cell(row, 1).IntegerValue;
+        int rowPK = flexGrid.Cell(row, ColIndex.PK).IntegerValue;
         if (rowPK == pk)
         {
           found = true;
@@ -695,7 +694,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
       found = false;
       for (int row = 1; row < flexGrid.Rows; row++)
       {
-        string nenr = flexGrid.Cell(row, 4).Text;
+        string nenr = flexGrid.Cell(row, ColIndex.NENr).Text;
         // This returns the first match in display order, which is sorted by NENr text. Contains is
         // ordinal and case-sensitive: an empty text matches the first data row, and null throws.
         if (nenr.Contains(text))
@@ -728,7 +727,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
       {
         throw new ApplicationException("ungültiger row-Index: " + rowIX);
       }
-      return flexGrid.Cell(rowIX, 1).IntegerValue;
+      return flexGrid.Cell(rowIX, ColIndex.PK).IntegerValue;
     }
 
     internal string GetNENrByRow(int rowIX)
@@ -737,7 +736,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
       {
         throw new ApplicationException("ungültiger row-Index: " + rowIX);
       }
-      return flexGrid.Cell(rowIX, 4).Text;
+      return flexGrid.Cell(rowIX, ColIndex.NENr).Text;
     }
 
     internal bool GetVisibleToCustomerByPK(int pk)
