@@ -1022,19 +1022,18 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
 
     private void flexGrid_OwnerDrawCell(object Sender, Grid.OwnerDrawCellEventArgs e)
     {
-      // Column 4 is ColIndex.BildKolben, column 2 is ColIndex.RowType and column 1 is ColIndex.PK.
-      // These literals must change along with ColIndex. Only Data rows get a picture, and they are
-      // recognised by the enum name that ShowDataInGrid writes into the hidden RowType column.
-      if (e.Col == 4 && e.Row > 0)
+      // Only Data rows get a picture, and they are recognised by the enum name that ShowDataInGrid
+      // writes into the hidden RowType column.
+      if (e.Col == ColIndex.BildKolben && e.Row > 0)
       {
-        if (flexGrid.Cell(e.Row, 2).Text != KolbenReportRowType.Data.ToString())
+        if (flexGrid.Cell(e.Row, ColIndex.RowType).Text != KolbenReportRowType.Data.ToString())
         {
           return;
         }
 
         // Row 0 is excluded above, so this lookup only runs for filled rows. Those exist only
         // after ShowData has created both image dictionaries. A PK of 0 draws nothing.
-        int pkKolben = flexGrid.Cell(e.Row, 1).IntegerValue;
+        int pkKolben = flexGrid.Cell(e.Row, ColIndex.PK).IntegerValue;
         if (pkKolben == 0)
           return;
 
@@ -1054,16 +1053,16 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         }
       }
 
-      // Column 8 is ColIndex.RingeBild. The ring-set picture is looked up by the piston's PK, not
-      // the ring set's PK, because ToData stores it under the piston.
-      if (e.Col == 8 && e.Row > 0)
+      // The ring-set picture is looked up by the piston's PK, not the ring set's PK, because ToData
+      // stores it under the piston.
+      if (e.Col == ColIndex.RingeBild && e.Row > 0)
       {
-        if (flexGrid.Cell(e.Row, 2).Text != KolbenReportRowType.Data.ToString())
+        if (flexGrid.Cell(e.Row, ColIndex.RowType).Text != KolbenReportRowType.Data.ToString())
         {
           return;
         }
 
-        int pkKolben = flexGrid.Cell(e.Row, 1).IntegerValue;
+        int pkKolben = flexGrid.Cell(e.Row, ColIndex.PK).IntegerValue;
         if (pkKolben == 0)
           return;
 
