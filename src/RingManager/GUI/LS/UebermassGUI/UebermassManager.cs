@@ -120,17 +120,17 @@ namespace obverel.brilator.RingManager.GUI.LS.UebermassGUI
             flexGrid.Column(ColIndex.PK).Locked = true;
 
             //Initialize headers
-            flexGrid.Cell(0, 2).Text = "Name";
-            flexGrid.Cell(0, 2).Alignment = FlexCell.AlignmentEnum.CenterCenter;
+            flexGrid.Cell(0, ColIndex.Name).Text = "Name";
+            flexGrid.Cell(0, ColIndex.Name).Alignment = FlexCell.AlignmentEnum.CenterCenter;
 
-            flexGrid.Cell(0, 4).Text = "Größe (in mm)";
-            flexGrid.Cell(0, 4).Alignment = FlexCell.AlignmentEnum.CenterCenter;
+            flexGrid.Cell(0, ColIndex.GroesseWert).Text = "Größe (in mm)";
+            flexGrid.Cell(0, ColIndex.GroesseWert).Alignment = FlexCell.AlignmentEnum.CenterCenter;
 
-            flexGrid.Cell(0, 3).Text = "Text";
-            flexGrid.Cell(0, 3).Alignment = FlexCell.AlignmentEnum.CenterCenter;
+            flexGrid.Cell(0, ColIndex.GroesseText).Text = "Text";
+            flexGrid.Cell(0, ColIndex.GroesseText).Alignment = FlexCell.AlignmentEnum.CenterCenter;
 
-            flexGrid.Cell(0, 5).Text = "Reihenfolge";
-            flexGrid.Cell(0, 5).Alignment = FlexCell.AlignmentEnum.CenterCenter;
+            flexGrid.Cell(0, ColIndex.Order).Text = "Reihenfolge";
+            flexGrid.Cell(0, ColIndex.Order).Alignment = FlexCell.AlignmentEnum.CenterCenter;
 
             //column alignment
             flexGrid.Column(ColIndex.Name).Alignment = FlexCell.AlignmentEnum.CenterCenter;
