@@ -346,11 +346,10 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
           Bitmap imageRS = ProduktManager.Utils.BitmapHelper.CombineRingImages(listOfImages);
           return imageRS;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
           // Any failure while reading or combining ring images yields null, and the row then shows
           // ring text without a picture.
-          string tmp = ex.Message;
           return null;
         }
       }

@@ -327,9 +327,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
             }
             if (OnLSSSelectionChanged != null)
             {
-                List<int> selLSS = new List<int>();
-                selLSS = this.GetSelectedLSSPKs();
-                OnLSSSelectionChanged(selLSS);
+                OnLSSSelectionChanged(GetSelectedLSSPKs());
             }
         }
         // These blocks are independent ifs. In View mode with both options on, one double click
@@ -348,9 +346,7 @@ namespace obverel.brilator.RingManager.GUI.LS.LagerschalenSatzGUI
             }
             if (OnLSSSelectionChanged != null)
             {
-                List<int> selLSS = new List<int>();
-                selLSS = this.GetSelectedLSSPKs();
-                OnLSSSelectionChanged(selLSS);
+                OnLSSSelectionChanged(GetSelectedLSSPKs());
             }
         }
         if (activeRow > 0 && _mode == Mode.View && _showVisibleToCustomerCol)
