@@ -39,8 +39,8 @@ namespace obverel.brilator.RingManager.DAL
 
             // A null bore maps to -1, below the checker's lower bound of 0. The upper bound
             // 9999999E-3 is 9999.999.
-            decimal bohrung = row.IsBohrungNull() ? (decimal)-1 : row.Bohrung;
-            NS0.DecimalChecker chkBohrung = new NS0.DecimalChecker((decimal)0, (decimal)9999999E-3);
+            decimal bohrung = row.IsBohrungNull() ? -1 : row.Bohrung;
+            NS0.DecimalChecker chkBohrung = new NS0.DecimalChecker(0, (decimal)9999999E-3);
             if (!chkBohrung.ValueIsOK(bohrung))
             {
                 failures.Add(Failures.Bohrung);

@@ -17,8 +17,8 @@ namespace obverel.brilator.RingManager.DAL
         /// </summary>
         public const int SuffixMaxChars = 50;
         public const int GroesseTextMaxChars = 50;
-        public static readonly decimal GroesseNumMin = (decimal)0;
-        public static readonly decimal GroesseNumMax = (decimal)100;
+        public static readonly decimal GroesseNumMin = 0;
+        public static readonly decimal GroesseNumMax = 100;
 
         #endregion  // local const
 

@@ -177,7 +177,7 @@ namespace obverel.brilator.RingManager.GUI.Utils
         internal static void AutoFitAllCols(FlexCell.Grid flexGrid)
         {
             // RowHeader immer 20 breit 
-            flexGrid.Column(0).Width = (short)20;
+            flexGrid.Column(0).Width = 20;
 
             // Starts at 1 because column 0 keeps its fixed width of 20. Hidden columns keep their
             // width.

@@ -393,7 +393,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI
         private bool TryParseDecimal(string s, out decimal d)
         {
             bool canParse = Decimal.TryParse(s, out d);
-            bool result = canParse && d > (decimal)0;
+            bool result = canParse && d > 0;
             return result; 
         }
 
