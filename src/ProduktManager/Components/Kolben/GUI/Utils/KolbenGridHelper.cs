@@ -243,7 +243,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.GUI.Utils
             for (int row = 1; row < flexGrid.Rows; row++)
             {
                KolbenReportObject entry;
-               if (_complexData.TryGetValue(new Guid(flexGrid.Cell(row, ColIndex.PK).Text), out entry))
+               if (_complexData.TryGetValue(GetTmpIDByRow(row).Value, out entry))
                {
                   int? order = ToInt(flexGrid.Cell(row, ColIndex.Reihenfolge).Text);
                   if (order.HasValue)
