@@ -96,6 +96,7 @@ namespace ProduktManager.Tests
             Assert.Equal("XYZ", KOMotorProvider.GetDataByPK(motor.PK).MotorCode);
             Assert.Single(KOFzgMotorProvider.GetFzgsByMotor(motor.PK));
             Assert.Equal("K2", QAPPKOMotorenKolbenProvider.GetDataByFKMotor(motor.PK).Single().KolbenNr);
+            Assert.Equal(k2, KOKolbenMotorProvider.GetKolbenByMotor(motor.PK).Single().FK_Kolben);
 
             KOMotorProvider.DeleteByPK(motor.PK);
             Assert.Null(KOMotorProvider.GetDataByPK(motor.PK));

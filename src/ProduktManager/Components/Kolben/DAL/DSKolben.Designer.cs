@@ -2433,7 +2433,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolbenTableAda
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new OleDbCommand[3];
+            this._commandCollection = new OleDbCommand[4];
             this._commandCollection[0] = new OleDbCommand("SELECT FK_Kolben, FK_Motor, Bemerkung, Reihenfolge FROM KOKolbenMotor WHERE FK_Kolben = ?", this.Connection);
             this._commandCollection[0].Parameters.Add(new OleDbParameter("FK_Kolben", OleDbType.Integer));
             this._commandCollection[1] = new OleDbCommand("DELETE FROM KOKolbenMotor WHERE FK_Motor = ?", this.Connection);
@@ -2443,11 +2443,21 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.DAL.DSKolbenTableAda
             this._commandCollection[2].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer));
             this._commandCollection[2].Parameters.Add(new OleDbParameter("Bemerkung", OleDbType.WChar));
             this._commandCollection[2].Parameters.Add(new OleDbParameter("Reihenfolge", OleDbType.Integer));
+            this._commandCollection[3] = new OleDbCommand("SELECT FK_Kolben, FK_Motor, Bemerkung, Reihenfolge FROM KOKolbenMotor WHERE FK_Motor = ?", this.Connection);
+            this._commandCollection[3].Parameters.Add(new OleDbParameter("FK_Motor", OleDbType.Integer));
         }
 
         public virtual DSKolben.KOKolbenMotorDataTable GetDataByPKKolben(int FK_Kolben) {
             this.Adapter.SelectCommand = this.CommandCollection[0];
             this.Adapter.SelectCommand.Parameters[0].Value = ((int)(FK_Kolben));
+            DSKolben.KOKolbenMotorDataTable dataTable = new DSKolben.KOKolbenMotorDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
+        }
+
+        public virtual DSKolben.KOKolbenMotorDataTable GetDataByFKMotor(int FK_Motor) {
+            this.Adapter.SelectCommand = this.CommandCollection[3];
+            this.Adapter.SelectCommand.Parameters[0].Value = ((int)(FK_Motor));
             DSKolben.KOKolbenMotorDataTable dataTable = new DSKolben.KOKolbenMotorDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;

@@ -35,7 +35,7 @@ namespace obverel.brilator.ProduktManager.Components.Kolben.DAL
         {
             using (KOKolbenMotorTableAdapter adapter = TableAdapterManager2.KOKolbenMotorTableAdapter)
             {
-                var resultTable = adapter.GetDataByPKKolben(pk);
+                var resultTable = adapter.GetDataByFKMotor(pk);
                 List<DSKolben.KOKolbenMotorRow> rows = new List<DSKolben.KOKolbenMotorRow>();
                 foreach (DSKolben.KOKolbenMotorRow row in resultTable.Rows)
                 {
